@@ -5,14 +5,12 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
+using DSA_Savegame_Editor.GameData_Classes;
 
 namespace DSA_Savegame_Editor
 {
     public partial class Form1 : Form
     {
-        // Format of data: FileName, Savegame-Name-in-GameList
-        List<KeyValuePair<string, string>> itsFilenames;
-
         #region initial-Settings
         private void initComboBoxes()
         {

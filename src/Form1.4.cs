@@ -62,14 +62,6 @@ namespace DSA_Savegame_Editor
 
 		private TextBox tB_Version;
 
-		private SavegameHeader itsSavegameHeader;
-
-		private Label[] itsGoldLabels;
-
-		private NumericUpDown[] itsCharacterGoldNUDs;
-
-		private Character[] itsCharacters;
-
 		private void loadGeneralStats()
 		{
 			// The portrait buttons are shown and usable only for versions above 1.

@@ -2,6 +2,7 @@ using System;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using DSA_Savegame_Editor.Properties;
+using DSA_Savegame_Editor.GameData_Classes;
 
 namespace DSA_Savegame_Editor
 {
@@ -472,8 +473,8 @@ namespace DSA_Savegame_Editor
 			this.nUD_Zauber_Kampf_Radau.Value = itsCharacters[itsCurrentCharacter].Zauber.Kampf.Radau;
 			this.nUD_Zauber_Kampf_Saft_Kraft.Value = itsCharacters[itsCurrentCharacter].Zauber.Kampf.Saft_Kraft;
 			this.nUD_Zauber_Kampf_Scharfes_Auge.Value = itsCharacters[itsCurrentCharacter].Zauber.Kampf.Scharfes_Auge;
-			this.nUD_Zauber_Veränderung_Abvenum.Value = itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Aeolitus;
-			this.nUD_Zauber_Veränderung_Aeolitus.Value = itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Avbvenum;
+			this.nUD_Zauber_Veränderung_Abvenum.Value = itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Avbvenum;
+			this.nUD_Zauber_Veränderung_Aeolitus.Value = itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Aeolitus;
 			this.nUD_Zauber_Veränderung_Brenne.Value = itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Brenne;
 			this.nUD_Zauber_Veränderung_Claudibus.Value = itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Claudibus;
 			this.nUD_Zauber_Veränderung_Dunkelheit.Value = itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Dunkelheit;

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using Goetter = DSA_Savegame_Editor.Enumerations.AnsehenBeiDenGöttern;
 
 namespace DSA_Savegame_Editor
 {
@@ -10,40 +11,12 @@ namespace DSA_Savegame_Editor
 	{
 		private System.Windows.Forms.ImageList DSA2CharacterImageList;
 		private System.Windows.Forms.ImageList DSA3CharacterImageList;
-		private NumericUpDown nUD_AnsehenGötter_Praios,
-							  nUD_AnsehenGötter_Ifirn,
-							  nUD_AnsehenGötter_Swafnir,
-							  nUD_AnsehenGötter_Rhaja,
-							  nUD_AnsehenGötter_Ingerimm,
-							  nUD_AnsehenGötter_Peraine,
-							  nUD_AnsehenGötter_Phex,
-							  nUD_AnsehenGötter_Tsa,
-							  nUD_AnsehenGötter_Firun,
-							  nUD_AnsehenGötter_Hesinde,
-							  nUD_AnsehenGötter_Boron,
-							  nUD_AnsehenGötter_Travia,
-							  nUD_AnsehenGötter_Efferd,
-							  nUD_AnsehenGötter_Rondra;
 		private PictureBox	  pBPortrait;
 		private CheckBox	  cB_Zustand_Schlafend,
 							  cB_Zustand_verflucht,
 							  cb_Zustand_Versteinert,
 							  cb_Zustand_Bewusstlos,
 							  cb_Zustand_Tod;
-
-		private SavegameHeader itsSavegameHeader;
-		private NumericUpDown[] itsCharacterGoldNUDs;
-		private Character[] itsCharacters;
-		private PanelEx[] itsCharacterPanels;
-		/// <summary>
-		/// The first index is the hero slot. The second is 0 for conditions, 1 for poison and 2 for
-		/// disease.
-		/// </summary>
-		private PictureBox[,] itsCharacterZustand;
-		/// <summary>
-		/// Index into itsCharacters of the hero whose values the form's controls show.
-		/// </summary>
-		private int itsCurrentCharacter;
 
 		// die Characterportraits neu laden
 		void loadCharacterPicture()

@@ -538,8 +538,8 @@ namespace DSA_Savegame_Editor
             itsCharacters[itsCurrentCharacter].Zauber.Kampf.Scharfes_Auge = (sbyte)nUD_Zauber_Kampf_Scharfes_Auge.Value;
 
             // Veränderung
-            itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Aeolitus = (sbyte)nUD_Zauber_Veränderung_Abvenum.Value;
-            itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Avbvenum = (sbyte)nUD_Zauber_Veränderung_Aeolitus.Value;
+            itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Avbvenum = (sbyte)nUD_Zauber_Veränderung_Abvenum.Value;
+            itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Aeolitus = (sbyte)nUD_Zauber_Veränderung_Aeolitus.Value;
             itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Brenne = (sbyte)nUD_Zauber_Veränderung_Brenne.Value;
             itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Claudibus = (sbyte)nUD_Zauber_Veränderung_Claudibus.Value;
             itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Dunkelheit = (sbyte)nUD_Zauber_Veränderung_Dunkelheit.Value;

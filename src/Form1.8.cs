@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Enumerations;
+using static DSA_Savegame_Editor.Enumerations;
 
 namespace DSA_Savegame_Editor
 {

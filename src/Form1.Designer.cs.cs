@@ -1,4 +1,6 @@
 using System;
+using DSA_Savegame_Editor.GameData;
+using DSA_Savegame_Editor.GameData_Classes;
 
 namespace DSA_Savegame_Editor
 {
@@ -188,7 +190,7 @@ namespace DSA_Savegame_Editor
         {
             if (itsCurrentItem != Enumerations.ItemSlot.No_Slot_Selected && itsItems[(int)itsCurrentItem] != null)
             {
-                if (itsItems[(int)itsCurrentItem].Aufzählbarkeit != Enumerations.ItemAufzählbarkeit.Nicht_Aufzählbar && itsItems[(int)itsCurrentItem].Aufzählbarkeit != Enumerations.ItemAufzählbarkeit.Einmal_verwendbar)
+                if (itsItems[(int)itsCurrentItem].Aufzählbarkeit != Enumerations.ItemAufzählbarkeit.keine && itsItems[(int)itsCurrentItem].Aufzählbarkeit != Enumerations.ItemAufzählbarkeit.Einmal_verwendbar)
                 {
                     if (itsLastItemQuantity != this.nUD_Item_Anzahl.Value)
                     {
@@ -294,7 +296,7 @@ namespace DSA_Savegame_Editor
             if (itsCurrentItem != Enumerations.ItemSlot.No_Slot_Selected && itsItems[(int)itsCurrentItem] != null)
             {
                 if (itsItems[(int)itsCurrentItem].ItemType == Enumerations.ItemType.Axt
-                    || itsItems[(int)itsCurrentItem].ItemType == Enumerations.ItemType.Dolch
+                    || itsItems[(int)itsCurrentItem].ItemType == Enumerations.ItemType.Hiebwaffe
                     || itsItems[(int)itsCurrentItem].ItemType == Enumerations.ItemType.Schwert
                     || itsItems[(int)itsCurrentItem].ItemType == Enumerations.ItemType.Speer
                     || itsItems[(int)itsCurrentItem].ItemType == Enumerations.ItemType.Stichwaffe

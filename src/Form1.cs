@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using DSA_Savegame_Editor.GameData_Classes;
 
 namespace DSA_Savegame_Editor {
     public partial class Form1 : Form {

@@ -275,7 +275,7 @@ namespace DSA_Savegame_Editor
                 for (uint i = itsData[Offsets.GenerellSaveGameInfos.OffsetFirstChar +  0] +
                            (uint)(itsData[Offsets.GenerellSaveGameInfos.OffsetFirstChar +  1] * 0x100) +
                            (uint)(itsData[Offsets.GenerellSaveGameInfos.OffsetFirstChar +  2] * 0x10000) +
-                           (uint)(itsData[Offsets.GenerellSaveGameInfos.OffsetFirstChar +  4] * 0x1000000);
+                           (uint)(itsData[Offsets.GenerellSaveGameInfos.OffsetFirstChar +  3] * 0x1000000);
                            i < itsData.Length; i +=1754)
                 {
                     bool Fail = false;
