@@ -238,8 +238,7 @@ namespace DSA_Savegame_Editor
 				nudIndex += 3;
 			}
 			// With Version 1 the group fields show the party's total. With other versions they
-			// show the integer average, rounded down. For example, 100, 200 and 305 make 605, and
-			// 605 / 3 = 201 gives 1, 0 and 2.
+			// show the party gold the savegame holds, which saveGeneralStats writes back.
 			if (this.itsSavegameHeader.Version == 1)
 			{
 				this.nUD_Gold_H_Gruppe.Value = (decimal)(goldSum % 10u);
@@ -252,13 +251,13 @@ namespace DSA_Savegame_Editor
 			this.itsCharacterGoldNUDs[18].Enabled = true;
 			this.itsCharacterGoldNUDs[19].Enabled = true;
 			this.itsCharacterGoldNUDs[20].Enabled = true;
-			// With no occupied slot the average is skipped, which avoids dividing by zero.
+			// With no occupied slot the group fields show 0.
 			if (characterCount > 0u)
 			{
-				uint averageGold = goldSum / characterCount;
-				this.nUD_Gold_H_Gruppe.Value = (decimal)(averageGold % 10u);
-				this.nUD_Gold_S_Gruppe.Value = (decimal)(averageGold % 100u / 10u);
-				this.nUD_Gold_D_Gruppe.Value = (decimal)(averageGold / 100u);
+				uint partyGold = this.itsSavegameHeader.Geld;
+				this.nUD_Gold_H_Gruppe.Value = (decimal)(partyGold % 10u);
+				this.nUD_Gold_S_Gruppe.Value = (decimal)(partyGold % 100u / 10u);
+				this.nUD_Gold_D_Gruppe.Value = (decimal)(partyGold / 100u);
 				return;
 			}
 			this.nUD_Gold_H_Gruppe.Value = new decimal(0);
