@@ -96,31 +96,29 @@ namespace DSA_Savegame_Editor
 
         private void calculateRK()
         {
-            if (!cB_RK_auto.Checked)
-                return;
-
-            int rk = 0;
-            for (int i = (int)Enumerations.ItemSlot.Slot_Helm; i < itsItems.Length; i++)
-            {
-                if (itsItems[i] != null)
-                    rk += itsItems[i].RK_Bonus;
-            }
-            nUD_RK.Value = rk;
+            if (cB_RK_auto.Checked)
+                nUD_RK.Value = ausrüstungsSumme(item => item.RK_Bonus);
         }
 
         private void calculateMRBonus()
         {
-            if (!cB_MR_Bonus_auto.Checked)
-                return;
+            // nUD_MR_Bonus_1_ValueChanged gleicht nUD_MR_Bonus_2 an.
+            if (cB_MR_Bonus_auto.Checked)
+                nUD_MR_Bonus_1.Value = ausrüstungsSumme(item => item.MR_Bonus);
+        }
 
-            int mrBonus = 0;
+        /// <summary>
+        /// Summe eines Werts über die Ausrüstungsslots (Helm bis Schuhe).
+        /// </summary>
+        private int ausrüstungsSumme(Func<Item, int> wert)
+        {
+            int summe = 0;
             for (int i = (int)Enumerations.ItemSlot.Slot_Helm; i < itsItems.Length; i++)
             {
                 if (itsItems[i] != null)
-                    mrBonus += itsItems[i].MR_Bonus;
+                    summe += wert(itsItems[i]);
             }
-            // nUD_MR_Bonus_1_ValueChanged gleicht nUD_MR_Bonus_2 an.
-            nUD_MR_Bonus_1.Value = mrBonus;
+            return summe;
         }
 
         /// <summary>
