@@ -298,8 +298,8 @@ namespace DSA_Savegame_Editor
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Handgelenk_links = itsItems[27].Data; }
             else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Handgelenk_links = new byte[0x1A]; }
             
-            // itsItems[19] is the right hand. The wielded-weapon block below reads the same
-            // position, so moving the right hand to another index means changing it there too.
+            // itsItems[19] is the right hand. calculateATPABoni reads the wielded weapon from the
+            // same position (Slot_Hand_rechts).
             if (itsItems[19] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Hand_rechts = itsItems[19].Data; }
             else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Hand_rechts = new byte[0x1A]; }
@@ -326,70 +326,8 @@ namespace DSA_Savegame_Editor
             else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Schuhe = new byte[0x1A]; }
 
             
-            // Ausgerüstete Waffe
-            if (itsItems[19] == null)
-            {
-                // An empty right hand counts as unarmed with an AT modifier of 0.
-                itsCharacters[itsCurrentCharacter].ATPA.AT_der_Ausgerüsteten_Waffe = 0;
-                itsCharacters[itsCurrentCharacter].ATPA.AT_der_Ausgerüsteten_Waffe = 0;
-                itsCharacters[itsCurrentCharacter].ATPA.Gattung_der_Ausgerüsteten_Waffe = DSA_Savegame_Editor.Enumerations.Waffengattung.Waffenlos;
-            }
-            else
-            {
-                // The right-hand item's ItemType picks the Waffengattung, and its AT_Boni_Mali
-                // becomes the AT value of the wielded weapon. These fields are rewritten on every
-                // save, whatever was loaded.
-                switch (itsItems[19].ItemType)
-                {
-                    case DSA_Savegame_Editor.Enumerations.ItemType.Axt:
-                        itsCharacters[itsCurrentCharacter].ATPA.AT_der_Ausgerüsteten_Waffe = (sbyte)itsItems[19].AT_Boni_Mali;
-                        itsCharacters[itsCurrentCharacter].ATPA.AT_der_Ausgerüsteten_Waffe = (sbyte)itsItems[19].AT_Boni_Mali;
-                        itsCharacters[itsCurrentCharacter].ATPA.Gattung_der_Ausgerüsteten_Waffe = DSA_Savegame_Editor.Enumerations.Waffengattung.Äxte;
-                        break;
-                    case DSA_Savegame_Editor.Enumerations.ItemType.Hiebwaffe:
-                        itsCharacters[itsCurrentCharacter].ATPA.AT_der_Ausgerüsteten_Waffe = (sbyte)itsItems[19].AT_Boni_Mali;
-                        itsCharacters[itsCurrentCharacter].ATPA.AT_der_Ausgerüsteten_Waffe = (sbyte)itsItems[19].AT_Boni_Mali;
-                        itsCharacters[itsCurrentCharacter].ATPA.Gattung_der_Ausgerüsteten_Waffe = DSA_Savegame_Editor.Enumerations.Waffengattung.Hiebwaffe;
-                        break;
-                    case DSA_Savegame_Editor.Enumerations.ItemType.Schwert:
-                        itsCharacters[itsCurrentCharacter].ATPA.AT_der_Ausgerüsteten_Waffe = (sbyte)itsItems[19].AT_Boni_Mali;
-                        itsCharacters[itsCurrentCharacter].ATPA.AT_der_Ausgerüsteten_Waffe = (sbyte)itsItems[19].AT_Boni_Mali;
-                        itsCharacters[itsCurrentCharacter].ATPA.Gattung_der_Ausgerüsteten_Waffe = DSA_Savegame_Editor.Enumerations.Waffengattung.Schwerter;
-                        break;
-                    case DSA_Savegame_Editor.Enumerations.ItemType.Speer:
-                        itsCharacters[itsCurrentCharacter].ATPA.AT_der_Ausgerüsteten_Waffe = (sbyte)itsItems[19].AT_Boni_Mali;
-                        itsCharacters[itsCurrentCharacter].ATPA.AT_der_Ausgerüsteten_Waffe = (sbyte)itsItems[19].AT_Boni_Mali;
-                        itsCharacters[itsCurrentCharacter].ATPA.Gattung_der_Ausgerüsteten_Waffe = DSA_Savegame_Editor.Enumerations.Waffengattung.Speere;
-                        break;
-                    case DSA_Savegame_Editor.Enumerations.ItemType.Stichwaffe:
-                        itsCharacters[itsCurrentCharacter].ATPA.AT_der_Ausgerüsteten_Waffe = (sbyte)itsItems[19].AT_Boni_Mali;
-                        itsCharacters[itsCurrentCharacter].ATPA.AT_der_Ausgerüsteten_Waffe = (sbyte)itsItems[19].AT_Boni_Mali;
-                        itsCharacters[itsCurrentCharacter].ATPA.Gattung_der_Ausgerüsteten_Waffe = DSA_Savegame_Editor.Enumerations.Waffengattung.Stichwaffe;
-                        break;
-                    case DSA_Savegame_Editor.Enumerations.ItemType.Zweihänder:
-                        itsCharacters[itsCurrentCharacter].ATPA.AT_der_Ausgerüsteten_Waffe = (sbyte)itsItems[19].AT_Boni_Mali;
-                        itsCharacters[itsCurrentCharacter].ATPA.AT_der_Ausgerüsteten_Waffe = (sbyte)itsItems[19].AT_Boni_Mali;
-                        itsCharacters[itsCurrentCharacter].ATPA.Gattung_der_Ausgerüsteten_Waffe = DSA_Savegame_Editor.Enumerations.Waffengattung.Zweihänder;
-                        break;
-                    case DSA_Savegame_Editor.Enumerations.ItemType.Schusswaffe:
-                        itsCharacters[itsCurrentCharacter].ATPA.AT_der_Ausgerüsteten_Waffe = (sbyte)itsItems[19].AT_Boni_Mali;
-                        itsCharacters[itsCurrentCharacter].ATPA.AT_der_Ausgerüsteten_Waffe = (sbyte)itsItems[19].AT_Boni_Mali;
-                        itsCharacters[itsCurrentCharacter].ATPA.Gattung_der_Ausgerüsteten_Waffe = DSA_Savegame_Editor.Enumerations.Waffengattung.Schusswaffe;
-                        break;
-                    case DSA_Savegame_Editor.Enumerations.ItemType.Wurfwaffe:
-                        itsCharacters[itsCurrentCharacter].ATPA.AT_der_Ausgerüsteten_Waffe = (sbyte)itsItems[19].AT_Boni_Mali;
-                        itsCharacters[itsCurrentCharacter].ATPA.AT_der_Ausgerüsteten_Waffe = (sbyte)itsItems[19].AT_Boni_Mali;
-                        itsCharacters[itsCurrentCharacter].ATPA.Gattung_der_Ausgerüsteten_Waffe = DSA_Savegame_Editor.Enumerations.Waffengattung.Wurfwaffe;
-                        break;
-                    // Any item type not listed above in the right hand is treated like an empty
-                    // hand: modifier 0 and Waffenlos.
-                    default:
-                        itsCharacters[itsCurrentCharacter].ATPA.AT_der_Ausgerüsteten_Waffe = 0;
-                        itsCharacters[itsCurrentCharacter].ATPA.AT_der_Ausgerüsteten_Waffe = 0;
-                        itsCharacters[itsCurrentCharacter].ATPA.Gattung_der_Ausgerüsteten_Waffe = DSA_Savegame_Editor.Enumerations.Waffengattung.Waffenlos;
-                        break;
-                }
-            }
+            // Ausgerüstete Waffe: AT-Modifikator und Gattung der Waffe in der rechten Hand
+            calculateATPABoni();
             // verbleibendeTalentsteigerungsversuche is a byte, so nUD_Verbleibende_TSV must stay
             // within 0 to 255.
             itsCharacters[itsCurrentCharacter].Talente.verbleibendeTalentsteigerungsversuche = (byte)nUD_Verbleibende_TSV.Value;

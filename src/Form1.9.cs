@@ -122,9 +122,9 @@ namespace DSA_Savegame_Editor
         }
 
         /// <summary>
-        /// Die Waffe in der rechten Hand bestimmt AT-Modifikator und Waffengattung, nach der
-        /// Regel in saveCurrentCharacterStats: die Typen Hiebwaffe bis Wurfwaffe (0 bis 7) sind
-        /// die Gattungen 1 bis 8, alles andere zählt als waffenlos.
+        /// Die Waffe in der rechten Hand bestimmt AT-Modifikator und Waffengattung (auch beim
+        /// Speichern): die Typen Hiebwaffe bis Wurfwaffe (0 bis 7) sind die Gattungen 1 bis 8,
+        /// alles andere zählt als waffenlos mit Modifikator 0.
         /// </summary>
         private void calculateATPABoni()
         {

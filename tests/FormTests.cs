@@ -210,7 +210,7 @@ namespace DSA_Savegame_Editor.Tests
         [Fact]
         public void TalentsSpellsAndCombat_SaveEachFieldToItsOwnByte()
         {
-            starte(2, null, "Alrik", "Hexe");
+            starte(2, (s, h) => ItemList.getItem(6, 0, 2).Data.CopyTo(s, h[0] + Offsets.Character.Ausrüstung.ItemSlot_Hand_rechts), "Alrik", "Hexe");
             Assert.False(nud("nUD_Zauber_Veränderung_Abvenum").Enabled);
             feld<ComboBox>("cb_Klasse").SelectedIndex = 8; // Magier
             klicke("plEX_Character1");
@@ -235,6 +235,9 @@ namespace DSA_Savegame_Editor.Tests
             Assert.Equal(9, d[o + Offsets.Character.Talente.Verbleibende_Talentsteigerungsversuche]);
             Assert.Equal((sbyte)(2 + nud("nUD_ATPA_Basiswert").Value), (sbyte)d[o + Offsets.Character.ATPA.AT_Schwerter]);
             Assert.Equal(12, BitConverter.ToInt16(d, (int)(o + Offsets.Character.Atribute.LebensEnergie_aktuell)));
+            // the Zweihänder in the right hand: its AT modifier and weapon group
+            Assert.Equal(-1, (sbyte)d[o + Offsets.Character.ATPA.Attacke_der_Ausgerüsteten_Waffe]);
+            Assert.Equal((byte)Enumerations.Waffengattung.Zweihänder, d[o + Offsets.Character.ATPA.gattung_der_Ausgerüsteten_Waffe]);
         }
 
         [Fact]
