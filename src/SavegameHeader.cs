@@ -111,6 +111,56 @@ namespace DSA_Savegame_Editor
                 }
             }
 
+            if (Version > 1)
+            {
+                // Find PART
+                uint partStartOffset = 0;
+                bool partFound = false;
+
+                // Gold is stored relative to the first "PART" marker in the file, not at a fixed
+                // file position.
+                while (partFound == false && partStartOffset < itsData.Length)
+                {
+                    if (itsData[partStartOffset] == 'P' && itsData[partStartOffset + 1] == 'A' &&
+                        itsData[partStartOffset + 2] == 'R' && itsData[partStartOffset + 3] == 'T')
+                    {
+                        partFound = true;
+                    }
+                    else
+                    {
+                        partStartOffset++;
+                    }
+                }
+
+                if (partFound == true)
+                {
+                    switch (Version)
+                    {
+                        case 2:
+                            // Little-endian uint 53 bytes past the marker; with "PART" at 500 the
+                            // bytes are 553 to 556.
+                            this.Geld = itsData[partStartOffset + Offsets.GenerellSaveGameInfos.OffsetGruppenGold_DSA2 + 0] +
+                                itsData[partStartOffset + Offsets.GenerellSaveGameInfos.OffsetGruppenGold_DSA2 + 1] * 0x100u +
+                                itsData[partStartOffset + Offsets.GenerellSaveGameInfos.OffsetGruppenGold_DSA2 + 2] * 0x10000u +
+                                itsData[partStartOffset + Offsets.GenerellSaveGameInfos.OffsetGruppenGold_DSA2 + 3] * 0x1000000u;
+                       break;
+
+                        case 3:
+                            // Version 3 keeps the gold 35 bytes past the marker; with "PART" at
+                            // 500 that is bytes 535 to 538.
+                            this.Geld = itsData[partStartOffset + Offsets.GenerellSaveGameInfos.OffsetGruppenGold_DSA3 + 0] +
+                            itsData[partStartOffset + Offsets.GenerellSaveGameInfos.OffsetGruppenGold_DSA3 + 1] * 0x100u +
+                            itsData[partStartOffset + Offsets.GenerellSaveGameInfos.OffsetGruppenGold_DSA3 + 2] * 0x10000u +
+                            itsData[partStartOffset + Offsets.GenerellSaveGameInfos.OffsetGruppenGold_DSA3 + 3] * 0x1000000u;
+                        break;
+
+                        // For other versions, Geld keeps whatever value it had before this load.
+                        default:
+                          break;
+                    }
+                }
+            }
+
             // ------------------------------------------------
             // Reading the characters from the savegame
             // ------------------------------------------------
@@ -126,7 +176,7 @@ namespace DSA_Savegame_Editor
                 iLi = nextCharakterOffset;
                 iHi = this.getCharacterOffset(iLi, Version);
                 // A missing marker ends the load. This slot and all later ones are cleared, and
-                // the method returns without reading anything further.
+                // the method returns.
                 if (iHi == 0)
                 {
                     for (byte pos = 0; pos < itsNumberChars; pos++)
@@ -326,56 +376,6 @@ namespace DSA_Savegame_Editor
                         {
                             break;
                         }
-                    }
-                }
-            }
-
-            if (Version > 1)
-            {
-                // Find PART
-                uint partStartOffset = 0;
-                bool partFound = false;
-
-                // Gold is stored relative to the first "PART" marker in the file, not at a fixed
-                // file position.
-                while (partFound == false && partStartOffset < itsData.Length)
-                {
-                    if (itsData[partStartOffset] == 'P' && itsData[partStartOffset + 1] == 'A' &&
-                        itsData[partStartOffset + 2] == 'R' && itsData[partStartOffset + 3] == 'T')
-                    {
-                        partFound = true;
-                    }
-                    else
-                    {
-                        partStartOffset++;
-                    }
-                }
-
-                if (partFound == true)
-                {
-                    switch (Version)
-                    {
-                        case 2:
-                            // Little-endian uint 53 bytes past the marker; with "PART" at 500 the
-                            // bytes are 553 to 556.
-                            this.Geld = itsData[partStartOffset + Offsets.GenerellSaveGameInfos.OffsetGruppenGold_DSA2 + 0] +
-                                itsData[partStartOffset + Offsets.GenerellSaveGameInfos.OffsetGruppenGold_DSA2 + 1] * 0x100u +
-                                itsData[partStartOffset + Offsets.GenerellSaveGameInfos.OffsetGruppenGold_DSA2 + 2] * 0x10000u +
-                                itsData[partStartOffset + Offsets.GenerellSaveGameInfos.OffsetGruppenGold_DSA2 + 3] * 0x1000000u;
-                       break;
-
-                        case 3:
-                            // Version 3 keeps the gold 35 bytes past the marker; with "PART" at
-                            // 500 that is bytes 535 to 538.
-                            this.Geld = itsData[partStartOffset + Offsets.GenerellSaveGameInfos.OffsetGruppenGold_DSA3 + 0] +
-                            itsData[partStartOffset + Offsets.GenerellSaveGameInfos.OffsetGruppenGold_DSA3 + 1] * 0x100u +
-                            itsData[partStartOffset + Offsets.GenerellSaveGameInfos.OffsetGruppenGold_DSA3 + 2] * 0x10000u +
-                            itsData[partStartOffset + Offsets.GenerellSaveGameInfos.OffsetGruppenGold_DSA3 + 3] * 0x1000000u;
-                        break;
-
-                        // For other versions, Geld keeps whatever value it had before this load.
-                        default:
-                          break;
                     }
                 }
             }

@@ -261,17 +261,21 @@ namespace DSA_Savegame_Editor.Tests
         [Fact]
         public void Gold_Version2ShowsAndSavesThePartyGold()
         {
-            starte(2, null, "Alrik");
-            byte[] vorher = File.ReadAllBytes(itsDatei);
-            int part = Enumerable.Range(0, vorher.Length - 3).First(i => vorher[i] == 'P' && vorher[i + 1] == 'A' && vorher[i + 2] == 'R' && vorher[i + 3] == 'T');
-            uint gold = BitConverter.ToUInt32(vorher, part + (int)Offsets.GenerellSaveGameInfos.OffsetGruppenGold_DSA2);
-            Assert.Equal(gold / 100, nud("nUD_Gold_D_Gruppe").Value);
+            int part = 0;
+            starte(2, (d, o) =>
+            {
+                part = Enumerable.Range(0, d.Length - 3).First(i => d[i] == 'P' && d[i + 1] == 'A' && d[i + 2] == 'R' && d[i + 3] == 'T');
+                BitConverter.GetBytes(4321u).CopyTo(d, part + (int)Offsets.GenerellSaveGameInfos.OffsetGruppenGold_DSA2);
+            }, "Alrik", "Boron", "Curian");
+            Assert.Equal(new decimal[] { 43, 2, 1 }, new[] { nud("nUD_Gold_D_Gruppe").Value, nud("nUD_Gold_S_Gruppe").Value, nud("nUD_Gold_H_Gruppe").Value });
+
+            speichere();
+            Assert.Equal(4321u, BitConverter.ToUInt32(File.ReadAllBytes(itsDatei), part + (int)Offsets.GenerellSaveGameInfos.OffsetGruppenGold_DSA2));
 
             nud("nUD_Gold_D_Gruppe").Value = 42;
             nud("nUD_Gold_S_Gruppe").Value = 3;
             speichere();
-            byte[] d = File.ReadAllBytes(itsDatei);
-            Assert.Equal(4200u + 30u + gold % 10, BitConverter.ToUInt32(d, part + (int)Offsets.GenerellSaveGameInfos.OffsetGruppenGold_DSA2));
+            Assert.Equal(4231u, BitConverter.ToUInt32(File.ReadAllBytes(itsDatei), part + (int)Offsets.GenerellSaveGameInfos.OffsetGruppenGold_DSA2));
         }
 
         [Fact]
