@@ -145,6 +145,8 @@ namespace DSA_Savegame_Editor
                             graphics.FillRectangle(Vordergr_AE_red, new System.Drawing.Rectangle(border_width, height + border_width, (int)((width - 2 * border_width) * AE_ratio), height));
                         }
                     }
+
+                    graphics.Dispose();
                 }
             }
             else //nur aktuellen Chara ändern
@@ -183,7 +185,16 @@ namespace DSA_Savegame_Editor
                         graphics.FillRectangle(Vordergr_AE_red, new System.Drawing.Rectangle(border_width, height + border_width, (int)((width - 2 * border_width) * AE_ratio), height));
                     }
                 }
+
+                graphics.Dispose();
             }
+
+            Hintergrund.Dispose();
+            Vordergr_LE.Dispose();
+            Vordergr_AE.Dispose();
+            Vordergr_AE_red.Dispose();
+            Hintergrund_Balken.Dispose();
+            Rand.Dispose();
         }
 
         void nUD_Item_Anzahl_ValueChanged (object sender, System.EventArgs e)
@@ -260,7 +271,7 @@ namespace DSA_Savegame_Editor
 
         void cB_Item_ZerbrochenState_CheckedChanged (object sender, System.EventArgs e)
         {
-            if (itsCurrentItem != Enumerations.ItemSlot.No_Slot_Selected)
+            if (itsCurrentItem != Enumerations.ItemSlot.No_Slot_Selected && itsItems[(int)itsCurrentItem] != null)
             {
                 itsItems[(int)itsCurrentItem].Zerbrochen = this.cB_Item_ZerbrochenState.Checked;
                 
@@ -344,7 +355,7 @@ namespace DSA_Savegame_Editor
 
         void cb_Item_Waffengift_SelectedIndexChanged (object sender, System.EventArgs e)
         {
-            if (itsCurrentItem != Enumerations.ItemSlot.No_Slot_Selected && this.cb_Item_Waffengift.SelectedIndex != -1)
+            if (itsCurrentItem != Enumerations.ItemSlot.No_Slot_Selected && itsItems[(int)itsCurrentItem] != null && this.cb_Item_Waffengift.SelectedIndex != -1)
             {
                 itsItems[(int)itsCurrentItem].Waffengift.Giftart = (byte)this.cb_Item_Waffengift.SelectedIndex;
                 itsItems[(int)itsCurrentItem].WaffengiftHasChanged();
@@ -357,7 +368,7 @@ namespace DSA_Savegame_Editor
 
         void Items_Waffengift_GiftMenge_nuD_ValueChanged (object sender, System.EventArgs e)
         {
-            if (itsCurrentItem != Enumerations.ItemSlot.No_Slot_Selected)
+            if (itsCurrentItem != Enumerations.ItemSlot.No_Slot_Selected && itsItems[(int)itsCurrentItem] != null)
             {
                 itsItems[(int)itsCurrentItem].Waffengift.Giftmenge = (byte)this.Items_Waffengift_GiftMenge_nuD.Value;
                 itsItems[(int)itsCurrentItem].WaffengiftHasChanged();
@@ -448,9 +459,7 @@ namespace DSA_Savegame_Editor
 
         void button1_Click (object sender, System.EventArgs e)
         {
-            this.folderBrowserDialog.ShowDialog();
-
-            if (folderBrowserDialog.SelectedPath != "")
+            if (this.folderBrowserDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK && folderBrowserDialog.SelectedPath != "")
             {
                 Config.DSA1_Path = this.folderBrowserDialog.SelectedPath;
                 tb_DSA1_Path.Text = this.folderBrowserDialog.SelectedPath;
@@ -459,9 +468,7 @@ namespace DSA_Savegame_Editor
 
         void button2_Click (object sender, System.EventArgs e)
         {
-            this.folderBrowserDialog.ShowDialog();
-
-            if (folderBrowserDialog.SelectedPath != "")
+            if (this.folderBrowserDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK && folderBrowserDialog.SelectedPath != "")
             {
                 Config.DSA2_Path = this.folderBrowserDialog.SelectedPath;
                 tb_DSA2_Path.Text = this.folderBrowserDialog.SelectedPath;
@@ -470,9 +477,7 @@ namespace DSA_Savegame_Editor
 
         void button3_Click (object sender, System.EventArgs e)
         {
-            this.folderBrowserDialog.ShowDialog();
-
-            if (folderBrowserDialog.SelectedPath != "")
+            if (this.folderBrowserDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK && folderBrowserDialog.SelectedPath != "")
             {
                 Config.DSA3_Path = this.folderBrowserDialog.SelectedPath;
                 tb_DSA3_Path.Text = this.folderBrowserDialog.SelectedPath;

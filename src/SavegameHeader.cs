@@ -303,8 +303,8 @@ namespace DSA_Savegame_Editor
                         // Checks up to six 1754-byte records starting at the marker and takes the
                         // first whose party-position byte (offset 138) is non-zero. With the
                         // marker at 5000, the candidates start at 5000, 6754, 8508, 10262, 12016
-                        // and 13770. If none qualifies, slot 6 stays empty.
-                        for (uint j = i; j < i + 1754 * 6; j += 1754)
+                        // and 13770, as far as the file reaches. If none qualifies, slot 6 stays empty.
+                        for (uint j = i; j < i + 1754 * 6 && j + 138 < itsData.Length; j += 1754)
                         {
                             if (itsData[j + 138] != 0)
                             {
@@ -451,7 +451,7 @@ namespace DSA_Savegame_Editor
                     }
                 }
 
-                startPosition++;
+                i = ++startPosition;
             }
 
             // Zero means no further marker. A real match never yields zero, because the smallest

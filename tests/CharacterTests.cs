@@ -173,6 +173,12 @@ namespace DSA_Savegame_Editor.Tests
             Assert.Null(header.getCharacter(1));
             Assert.Equal("NARIELL", header.getCharacter(6).Generell.CharacterName);
             Assert.Equal(25, header.getCharacter(6).Atribute.LebensEnergie_aktuell);
+
+            // ohne Gruppenposition in den Datensätzen bis zum Dateiende bleibt Slot 7 leer
+            data[npc + G.Position_in_Heldengruppe] = 0;
+            header = laden(data);
+            Assert.Equal("ALRIK", header.getCharacter(0).Generell.CharacterName);
+            Assert.Null(header.getCharacter(6));
         }
 
         [Fact]

@@ -210,8 +210,15 @@ namespace DSA_Savegame_Editor.Tests
         [Fact]
         public void TalentsSpellsAndCombat_SaveEachFieldToItsOwnByte()
         {
-            starte(2, (s, h) => ItemList.getItem(6, 0, 2).Data.CopyTo(s, h[0] + Offsets.Character.Ausrüstung.ItemSlot_Hand_rechts), "Alrik", "Hexe");
+            starte(2, (s, h) =>
+            {
+                ItemList.getItem(6, 0, 2).Data.CopyTo(s, h[0] + Offsets.Character.Ausrüstung.ItemSlot_Hand_rechts);
+                s[h[0] + Offsets.Character.Zauber.Veränderung.Abvenum] = 5;
+                s[h[0] + Offsets.Character.Zauber.Veränderung.Aeolitus] = 2;
+            }, "Alrik", "Hexe");
             Assert.False(nud("nUD_Zauber_Veränderung_Abvenum").Enabled);
+            Assert.Equal(5, nud("nUD_Zauber_Veränderung_Abvenum").Value);
+            Assert.Equal(2, nud("nUD_Zauber_Veränderung_Aeolitus").Value);
             feld<ComboBox>("cb_Klasse").SelectedIndex = 8; // Magier
             klicke("plEX_Character1");
             klicke("plEX_Character0");
@@ -412,6 +419,22 @@ namespace DSA_Savegame_Editor.Tests
             Assert.True(feld<CheckBox>("cB_MR_Bonus_auto").Checked);
             Assert.False(feld<CheckBox>("cB_RK_auto").Checked);
             Assert.Equal(itsOrdner, feld<TextBox>("tb_DSA2_Path").Text);
+
+            // a path picked before stays in the dialog; cancelling the version-3 dialog keeps its empty path
+            feld<FolderBrowserDialog>("folderBrowserDialog").SelectedPath = itsOrdner;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != itsForm && f.Visible);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                dialog.DialogResult = DialogResult.Cancel;
+            };
+            timer.Start();
+            klicke("button3");
+            Assert.Equal("", feld<TextBox>("tb_DSA3_Path").Text);
+            Assert.Equal("", Config.DSA3_Path);
             linksklick("plEX_ItemSlot_01");
             Assert.StartsWith("01-00-", feld<Label>("debug_label").Text);
         }
