@@ -207,7 +207,7 @@ namespace DSA_Savegame_Editor
         }
 
         /// <summary>
-        /// Linksklick-Auswahl für die Slots ohne eigenen Klick-Handler (Form1.8.cs).
+        /// Linksklick-Auswahl für die Slots ohne eigenen Klick-Handler (Form1.ItemSlots.cs).
         /// </summary>
         private void plEX_ItemSlot_MouseClick(object sender, MouseEventArgs e)
         {
