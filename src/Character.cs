@@ -17,14 +17,14 @@ namespace DSA_Savegame_Editor
         public Talente Talente = new Talente();
         public Zauber Zauber = new Zauber();
         public GiftKrankheitSlot[] GiftSlots = new GiftKrankheitSlot[9];
-        public GiftKrankheitSlot[] KrakheitsSlots = new GiftKrankheitSlot[7];
+        public GiftKrankheitSlot[] KrankheitsSlots = new GiftKrankheitSlot[7];
 
         private Character()
         {
             for (int i = 0; i < GiftSlots.Length; i++)
                 GiftSlots[i] = new GiftKrankheitSlot();
-            for (int i = 0; i < KrakheitsSlots.Length; i++)
-                KrakheitsSlots[i] = new GiftKrankheitSlot();
+            for (int i = 0; i < KrankheitsSlots.Length; i++)
+                KrankheitsSlots[i] = new GiftKrankheitSlot();
         }
 
         public static Character getNewInstance(ref byte[] data, uint offset, byte version)
@@ -50,8 +50,8 @@ namespace DSA_Savegame_Editor
 
             for (uint i = 0; i < GiftSlots.Length; i++)
                 Feld.abgleichen(ref GiftSlots[i].bytes, data, offset + Offsets.Character.GiftSlots + i * GiftKrankheitSlot.Länge, GiftKrankheitSlot.Länge, speichern);
-            for (uint i = 0; i < KrakheitsSlots.Length; i++)
-                Feld.abgleichen(ref KrakheitsSlots[i].bytes, data, offset + Offsets.Character.KrankheitsSlots + i * GiftKrankheitSlot.Länge, GiftKrankheitSlot.Länge, speichern);
+            for (uint i = 0; i < KrankheitsSlots.Length; i++)
+                Feld.abgleichen(ref KrankheitsSlots[i].bytes, data, offset + Offsets.Character.KrankheitsSlots + i * GiftKrankheitSlot.Länge, GiftKrankheitSlot.Länge, speichern);
         }
     }
 }

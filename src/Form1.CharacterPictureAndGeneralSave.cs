@@ -63,52 +63,52 @@ namespace DSA_Savegame_Editor
 
 					//Zustand anzeigen bzw ausblenden
 					//einen Überblick verschaffen zu welchen Zustand der Char hat
-					bool wishandle2Zustand = false,
-						 wishandle2Gift = false,
-						 wishandle2Krakheit = false;
+					bool hatZustand = false,
+						 hatGift = false,
+						 hatKrankheit = false;
 
 					//alle Zustände abfragen
 					if (i == itsCurrentCharacter)
 					{
 						//für den aktuellen Char
-						wishandle2Zustand |= this.cb_Zustand_Bewusstlos.Checked;
-						wishandle2Zustand |= this.cB_Zustand_Schlafend.Checked;
-						wishandle2Zustand |= this.cb_Zustand_Tod.Checked;
-						wishandle2Zustand |= this.cB_Zustand_verflucht.Checked;
-						wishandle2Zustand |= this.cb_Zustand_Versteinert.Checked;
+						hatZustand |= this.cb_Zustand_Bewusstlos.Checked;
+						hatZustand |= this.cB_Zustand_Schlafend.Checked;
+						hatZustand |= this.cb_Zustand_Tod.Checked;
+						hatZustand |= this.cB_Zustand_verflucht.Checked;
+						hatZustand |= this.cb_Zustand_Versteinert.Checked;
 					}
 					else
 					{
-						wishandle2Zustand |= itsCharacters[i].Generell.Zustand.Bewusstlos_40;
-						wishandle2Zustand |= itsCharacters[i].Generell.Zustand.Schlafend_02;
-						wishandle2Zustand |= itsCharacters[i].Generell.Zustand.Tod_01;
-						wishandle2Zustand |= itsCharacters[i].Generell.Zustand.Verflucht_20;
-						wishandle2Zustand |= itsCharacters[i].Generell.Zustand.Versteinert_04;
+						hatZustand |= itsCharacters[i].Generell.Zustand.Bewusstlos_40;
+						hatZustand |= itsCharacters[i].Generell.Zustand.Schlafend_02;
+						hatZustand |= itsCharacters[i].Generell.Zustand.Tod_01;
+						hatZustand |= itsCharacters[i].Generell.Zustand.Verflucht_20;
+						hatZustand |= itsCharacters[i].Generell.Zustand.Versteinert_04;
 					}
 					// A poison slot counts as active when its first byte is nonzero. The disease
 					// slots below follow the same rule.
 					for (int j = 0; j < itsCharacters[i].GiftSlots.Length; j++)
 					{
-						wishandle2Gift |= itsCharacters[i].GiftSlots[j].bytes[0] == 0 ? false : true;
+						hatGift |= itsCharacters[i].GiftSlots[j].bytes[0] == 0 ? false : true;
 					}
-					for (int j = 0; j < itsCharacters[i].KrakheitsSlots.Length; j++)
+					for (int j = 0; j < itsCharacters[i].KrankheitsSlots.Length; j++)
 					{
-						wishandle2Krakheit |= itsCharacters[i].KrakheitsSlots[j].bytes[0] == 0 ? false : true;
+						hatKrankheit |= itsCharacters[i].KrankheitsSlots[j].bytes[0] == 0 ? false : true;
 					}
 
 					//nervige Zustände anzeigen
-					if (wishandle2Zustand)
+					if (hatZustand)
 						this.itsCharacterZustand[i, 0].Visible = true;
 					else
 						this.itsCharacterZustand[i, 0].Visible = false;
 					//echt schlimme Zustände anzeigen
-					if (wishandle2Gift)
+					if (hatGift)
 						this.itsCharacterZustand[i, 1].Visible = true;
 					else
 						this.itsCharacterZustand[i, 1].Visible = false;
 
 					//teuflische Zustände anzeigen
-					if (wishandle2Krakheit)
+					if (hatKrankheit)
 						this.itsCharacterZustand[i, 2].Visible = true;
 					else
 						this.itsCharacterZustand[i, 2].Visible = false;

@@ -760,7 +760,7 @@ namespace DSA_Savegame_Editor
             foreach (NumericUpDown feld in new NumericUpDown[] { d, s, h })
             {
                 feld.Maximum = 4294967295;
-                feld.ValueChanged += nUD_Gold_H_Char_6_ValueChanged;
+                feld.ValueChanged += nUD_Gold_ValueChanged;
             }
             return neuesFeld<Label>(box, 8, y + 3, 118, 17);
         }

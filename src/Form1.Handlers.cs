@@ -588,7 +588,7 @@ namespace DSA_Savegame_Editor
             }
         }
 
-        void nUD_Gold_H_Char_6_ValueChanged (object sender, System.EventArgs e)
+        void nUD_Gold_ValueChanged (object sender, System.EventArgs e)
         {
             uint fullGoldvalue;
             int i;

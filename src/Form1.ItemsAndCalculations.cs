@@ -182,9 +182,9 @@ namespace DSA_Savegame_Editor
 
         private void loadCharacterKrankheitsSlots()
         {
-            for (int i = 0; i < itsCharacters[itsCurrentCharacter].KrakheitsSlots.Length; i++)
+            for (int i = 0; i < itsCharacters[itsCurrentCharacter].KrankheitsSlots.Length; i++)
                 for (int j = 0; j < 5; j++)
-                    _KrankheitsBoxes[i][j].Text = itsCharacters[itsCurrentCharacter].KrakheitsSlots[i].bytes[j].ToString();
+                    _KrankheitsBoxes[i][j].Text = itsCharacters[itsCurrentCharacter].KrankheitsSlots[i].bytes[j].ToString();
         }
 
         /// <summary>

@@ -411,14 +411,14 @@ namespace DSA_Savegame_Editor
 			this.nUD_Talent_Natur_Pflanzenkunde.Value = itsCharacters[itsCurrentCharacter].Talente.Natur.Pflanzenkunde;
 			this.nUD_Talent_Natur_Tierkunde.Value = itsCharacters[itsCurrentCharacter].Talente.Natur.Tierkunde;
 			this.nUD_Talent_Natur_Wildnisleben.Value = itsCharacters[itsCurrentCharacter].Talente.Natur.Wildnisleben;
-			this.nUD_Talent_Intuition_Gefahrensinn.Value = itsCharacters[itsCurrentCharacter].Talente.Intuiton.Gefahrensinn;
-			this.nUD_Talent_Intuition_Sinnesschärfe.Value = itsCharacters[itsCurrentCharacter].Talente.Intuiton.Sinnesschärfe;
+			this.nUD_Talent_Intuition_Gefahrensinn.Value = itsCharacters[itsCurrentCharacter].Talente.Intuition.Gefahrensinn;
+			this.nUD_Talent_Intuition_Sinnesschärfe.Value = itsCharacters[itsCurrentCharacter].Talente.Intuition.Sinnesschärfe;
 
 			// Remaining spell increase attempts, loaded ahead of the spell values themselves.
 			this.nUD_Verbleibende_ZSV.Value = itsCharacters[itsCurrentCharacter].Zauber.verbleibendeZaubersteigerungsversuche;
 			this.nUD_Zauber_Antimagie_Beherrschung.Value = itsCharacters[itsCurrentCharacter].Zauber.Antimagie.Beherrschung;
-			this.nUD_Zauber_Antimagie_Destructibo.Value = itsCharacters[itsCurrentCharacter].Zauber.Antimagie.Destrctibo;
-			this.nUD_Zauber_Antimagie_Gardianum.Value = itsCharacters[itsCurrentCharacter].Zauber.Antimagie.Gardinum;
+			this.nUD_Zauber_Antimagie_Destructibo.Value = itsCharacters[itsCurrentCharacter].Zauber.Antimagie.Destructibo;
+			this.nUD_Zauber_Antimagie_Gardianum.Value = itsCharacters[itsCurrentCharacter].Zauber.Antimagie.Gardianum;
 			this.nUD_Zauber_Antimagie_Illusionen.Value = itsCharacters[itsCurrentCharacter].Zauber.Antimagie.Illusion;
 			this.nUD_Zauber_Antimagie_Verwandlung.Value = itsCharacters[itsCurrentCharacter].Zauber.Antimagie.Verwandlung;
 			this.nUD_Zauber_Beherrschung_Band_und_Fesseln.Value = itsCharacters[itsCurrentCharacter].Zauber.Beherrschung.Band_und_Fesseln;
@@ -433,7 +433,7 @@ namespace DSA_Savegame_Editor
 			this.nUD_Zauber_Beherrschung_Sanftmut.Value = itsCharacters[itsCurrentCharacter].Zauber.Beherrschung.Sanftmut;
 			this.nUD_Zauber_Beherrschung_Somnigravis.Value = itsCharacters[itsCurrentCharacter].Zauber.Beherrschung.Somnigravis;
 			this.nUD_Zauber_Beherrschung_Zwingtanz.Value = itsCharacters[itsCurrentCharacter].Zauber.Beherrschung.Zwingtanz;
-			this.nUD_Zauber_Dämonologie_Furor_Blut.Value = itsCharacters[itsCurrentCharacter].Zauber.Dämonologie.Furror_Blut;
+			this.nUD_Zauber_Dämonologie_Furor_Blut.Value = itsCharacters[itsCurrentCharacter].Zauber.Dämonologie.Furor_Blut;
 			this.nUD_Zauber_Dämonologie_Geister_bannen.Value = itsCharacters[itsCurrentCharacter].Zauber.Dämonologie.Geister_bannen;
 			this.nUD_Zauber_Dämonologie_Geister_rufen.Value = itsCharacters[itsCurrentCharacter].Zauber.Dämonologie.Geister_rufen;
 			this.nUD_Zauber_Dämonologie_Heptagon.Value = itsCharacters[itsCurrentCharacter].Zauber.Dämonologie.Heptagon;
@@ -473,7 +473,7 @@ namespace DSA_Savegame_Editor
 			this.nUD_Zauber_Kampf_Radau.Value = itsCharacters[itsCurrentCharacter].Zauber.Kampf.Radau;
 			this.nUD_Zauber_Kampf_Saft_Kraft.Value = itsCharacters[itsCurrentCharacter].Zauber.Kampf.Saft_Kraft;
 			this.nUD_Zauber_Kampf_Scharfes_Auge.Value = itsCharacters[itsCurrentCharacter].Zauber.Kampf.Scharfes_Auge;
-			this.nUD_Zauber_Veränderung_Abvenum.Value = itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Avbvenum;
+			this.nUD_Zauber_Veränderung_Abvenum.Value = itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Abvenum;
 			this.nUD_Zauber_Veränderung_Aeolitus.Value = itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Aeolitus;
 			this.nUD_Zauber_Veränderung_Brenne.Value = itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Brenne;
 			this.nUD_Zauber_Veränderung_Claudibus.Value = itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Claudibus;

@@ -387,9 +387,9 @@ namespace DSA_Savegame_Editor
             itsCharacters[itsCurrentCharacter].Talente.Natur.Wildnisleben = (sbyte)nUD_Talent_Natur_Wildnisleben.Value;
 
 
-            // Intuiton
-            itsCharacters[itsCurrentCharacter].Talente.Intuiton.Gefahrensinn = (sbyte)nUD_Talent_Intuition_Gefahrensinn.Value;
-            itsCharacters[itsCurrentCharacter].Talente.Intuiton.Sinnesschärfe = (sbyte)nUD_Talent_Intuition_Sinnesschärfe.Value;
+            // Intuition
+            itsCharacters[itsCurrentCharacter].Talente.Intuition.Gefahrensinn = (sbyte)nUD_Talent_Intuition_Gefahrensinn.Value;
+            itsCharacters[itsCurrentCharacter].Talente.Intuition.Sinnesschärfe = (sbyte)nUD_Talent_Intuition_Sinnesschärfe.Value;
 
 
 
@@ -400,8 +400,8 @@ namespace DSA_Savegame_Editor
 
             // Antimagie
             itsCharacters[itsCurrentCharacter].Zauber.Antimagie.Beherrschung = (sbyte)nUD_Zauber_Antimagie_Beherrschung.Value;
-            itsCharacters[itsCurrentCharacter].Zauber.Antimagie.Destrctibo = (sbyte)nUD_Zauber_Antimagie_Destructibo.Value;
-            itsCharacters[itsCurrentCharacter].Zauber.Antimagie.Gardinum = (sbyte)nUD_Zauber_Antimagie_Gardianum.Value;
+            itsCharacters[itsCurrentCharacter].Zauber.Antimagie.Destructibo = (sbyte)nUD_Zauber_Antimagie_Destructibo.Value;
+            itsCharacters[itsCurrentCharacter].Zauber.Antimagie.Gardianum = (sbyte)nUD_Zauber_Antimagie_Gardianum.Value;
             itsCharacters[itsCurrentCharacter].Zauber.Antimagie.Illusion = (sbyte)nUD_Zauber_Antimagie_Illusionen.Value;
             itsCharacters[itsCurrentCharacter].Zauber.Antimagie.Verwandlung = (sbyte)nUD_Zauber_Antimagie_Verwandlung.Value;
 
@@ -420,7 +420,7 @@ namespace DSA_Savegame_Editor
             itsCharacters[itsCurrentCharacter].Zauber.Beherrschung.Zwingtanz = (sbyte)nUD_Zauber_Beherrschung_Zwingtanz.Value;
 
             // Dämonologie
-            itsCharacters[itsCurrentCharacter].Zauber.Dämonologie.Furror_Blut = (sbyte)nUD_Zauber_Dämonologie_Furor_Blut.Value;
+            itsCharacters[itsCurrentCharacter].Zauber.Dämonologie.Furor_Blut = (sbyte)nUD_Zauber_Dämonologie_Furor_Blut.Value;
             itsCharacters[itsCurrentCharacter].Zauber.Dämonologie.Geister_bannen = (sbyte)nUD_Zauber_Dämonologie_Geister_bannen.Value;
             itsCharacters[itsCurrentCharacter].Zauber.Dämonologie.Geister_rufen = (sbyte)nUD_Zauber_Dämonologie_Geister_rufen.Value;
             itsCharacters[itsCurrentCharacter].Zauber.Dämonologie.Heptagon = (sbyte)nUD_Zauber_Dämonologie_Heptagon.Value;
@@ -476,7 +476,7 @@ namespace DSA_Savegame_Editor
             itsCharacters[itsCurrentCharacter].Zauber.Kampf.Scharfes_Auge = (sbyte)nUD_Zauber_Kampf_Scharfes_Auge.Value;
 
             // Veränderung
-            itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Avbvenum = (sbyte)nUD_Zauber_Veränderung_Abvenum.Value;
+            itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Abvenum = (sbyte)nUD_Zauber_Veränderung_Abvenum.Value;
             itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Aeolitus = (sbyte)nUD_Zauber_Veränderung_Aeolitus.Value;
             itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Brenne = (sbyte)nUD_Zauber_Veränderung_Brenne.Value;
             itsCharacters[itsCurrentCharacter].Zauber.Veränderung.Claudibus = (sbyte)nUD_Zauber_Veränderung_Claudibus.Value;

@@ -754,7 +754,7 @@ namespace DSA_Savegame_Editor
                 /// <summary>
                 /// Twelve spells, 323 to 334.
                 /// </summary>
-                public static class Beherschung
+                public static class Beherrschung
                 {
                     /// <summary>
                     /// Der Offset für den Zauber Band und Fesseln.
@@ -793,9 +793,9 @@ namespace DSA_Savegame_Editor
                     /// </summary>
                     public const uint Respondami = 331;
                     /// <summary>
-                    /// Der Offset für den Zauber Santmut.
+                    /// Der Offset für den Zauber Sanftmut.
                     /// </summary>
-                    public const uint Santmut = 332;
+                    public const uint Sanftmut = 332;
                     /// <summary>
                     /// Der Offset für den Zauber Somnigravis.
                     /// </summary>
@@ -1134,14 +1134,14 @@ namespace DSA_Savegame_Editor
                 }
 
                 /// <summary>
-                /// The lowest spell offsets, 318 to 322, directly below Beherschung at 323.
+                /// The lowest spell offsets, 318 to 322, directly below Beherrschung at 323.
                 /// </summary>
                 public static class Antimagie
                 {
                     /// <summary>
                     /// Der Offset für den Zauber Beherrschung
                     /// </summary>
-                    public const uint Beherrschnung = 318;
+                    public const uint Beherrschung = 318;
                     /// <summary>
                     /// Der Offset für den Zauber Destructibo
                     /// </summary>

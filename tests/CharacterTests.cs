@@ -112,8 +112,8 @@ namespace DSA_Savegame_Editor.Tests
             boria.Generell.Zustand.Tod_01 = true;
             boria.Generell.Zustand.Bewusstlos_40 = true;
             boria.Atribute.LebensEnergie_aktuell = -5;
-            boria.Talente.Intuiton.Sinnesschärfe = -3;
-            boria.Zauber.Veränderung.Avbvenum = 7;
+            boria.Talente.Intuition.Sinnesschärfe = -3;
+            boria.Zauber.Veränderung.Abvenum = 7;
             boria.Ausrüstung.Last = 500;
             // Form1 weist leeren Slots 26 Bytes zu; DSA1 schreibt davon nur 14
             boria.Ausrüstung.ItemSlot_01 = Enumerable.Repeat((byte)0xAB, 26).ToArray();

@@ -14,7 +14,7 @@ namespace DSA_Savegame_Editor.GameData_Classes
         public NaturTalente Natur = new NaturTalente();
         public WissenTalente Wissen = new WissenTalente();
         public HandwerkTalente Handwerk = new HandwerkTalente();
-        public IntuitonTalente Intuiton = new IntuitonTalente();
+        public IntuitionTalente Intuition = new IntuitionTalente();
 
         internal void abgleichen(byte[] data, uint offset, bool speichern)
         {
@@ -25,7 +25,7 @@ namespace DSA_Savegame_Editor.GameData_Classes
             Natur.abgleichen(data, offset, speichern);
             Wissen.abgleichen(data, offset, speichern);
             Handwerk.abgleichen(data, offset, speichern);
-            Intuiton.abgleichen(data, offset, speichern);
+            Intuition.abgleichen(data, offset, speichern);
         }
 
         public class KampfTalente
@@ -137,7 +137,7 @@ namespace DSA_Savegame_Editor.GameData_Classes
             }
         }
 
-        public class IntuitonTalente
+        public class IntuitionTalente
         {
             public sbyte Gefahrensinn, Sinnesschärfe;
 

@@ -40,13 +40,13 @@ namespace DSA_Savegame_Editor.GameData_Classes
 
         public class AntimagieZauber
         {
-            public sbyte Beherrschung, Destrctibo, Gardinum, Illusion, Verwandlung;
+            public sbyte Beherrschung, Destructibo, Gardianum, Illusion, Verwandlung;
 
             internal void abgleichen(byte[] data, uint offset, bool speichern)
             {
-                Feld.abgleichen(ref Beherrschung, data, offset + Z.Antimagie.Beherrschnung, speichern);
-                Feld.abgleichen(ref Destrctibo, data, offset + Z.Antimagie.Destructibo, speichern);
-                Feld.abgleichen(ref Gardinum, data, offset + Z.Antimagie.Gardianum, speichern);
+                Feld.abgleichen(ref Beherrschung, data, offset + Z.Antimagie.Beherrschung, speichern);
+                Feld.abgleichen(ref Destructibo, data, offset + Z.Antimagie.Destructibo, speichern);
+                Feld.abgleichen(ref Gardianum, data, offset + Z.Antimagie.Gardianum, speichern);
                 Feld.abgleichen(ref Illusion, data, offset + Z.Antimagie.Illusion, speichern);
                 Feld.abgleichen(ref Verwandlung, data, offset + Z.Antimagie.Verwandlung, speichern);
             }
@@ -59,28 +59,28 @@ namespace DSA_Savegame_Editor.GameData_Classes
 
             internal void abgleichen(byte[] data, uint offset, bool speichern)
             {
-                Feld.abgleichen(ref Band_und_Fesseln, data, offset + Z.Beherschung.Band_und_Fesseln, speichern);
-                Feld.abgleichen(ref Bannbaladin, data, offset + Z.Beherschung.Bannbaladin, speichern);
-                Feld.abgleichen(ref Böser_Blick, data, offset + Z.Beherschung.Böser_Blick, speichern);
-                Feld.abgleichen(ref Große_Gier, data, offset + Z.Beherschung.Große_Gier, speichern);
-                Feld.abgleichen(ref Große_Verwirrung, data, offset + Z.Beherschung.Große_Verwirrung, speichern);
-                Feld.abgleichen(ref Herr_der_Tiere, data, offset + Z.Beherschung.Herr_der_Tiere, speichern);
-                Feld.abgleichen(ref Horriphobes, data, offset + Z.Beherschung.Horriphobes, speichern);
-                Feld.abgleichen(ref Magischer_Raub, data, offset + Z.Beherschung.Magischer_Raub, speichern);
-                Feld.abgleichen(ref Respondami, data, offset + Z.Beherschung.Respondami, speichern);
-                Feld.abgleichen(ref Sanftmut, data, offset + Z.Beherschung.Santmut, speichern);
-                Feld.abgleichen(ref Somnigravis, data, offset + Z.Beherschung.Somnigravis, speichern);
-                Feld.abgleichen(ref Zwingtanz, data, offset + Z.Beherschung.Zwingtanz, speichern);
+                Feld.abgleichen(ref Band_und_Fesseln, data, offset + Z.Beherrschung.Band_und_Fesseln, speichern);
+                Feld.abgleichen(ref Bannbaladin, data, offset + Z.Beherrschung.Bannbaladin, speichern);
+                Feld.abgleichen(ref Böser_Blick, data, offset + Z.Beherrschung.Böser_Blick, speichern);
+                Feld.abgleichen(ref Große_Gier, data, offset + Z.Beherrschung.Große_Gier, speichern);
+                Feld.abgleichen(ref Große_Verwirrung, data, offset + Z.Beherrschung.Große_Verwirrung, speichern);
+                Feld.abgleichen(ref Herr_der_Tiere, data, offset + Z.Beherrschung.Herr_der_Tiere, speichern);
+                Feld.abgleichen(ref Horriphobes, data, offset + Z.Beherrschung.Horriphobes, speichern);
+                Feld.abgleichen(ref Magischer_Raub, data, offset + Z.Beherrschung.Magischer_Raub, speichern);
+                Feld.abgleichen(ref Respondami, data, offset + Z.Beherrschung.Respondami, speichern);
+                Feld.abgleichen(ref Sanftmut, data, offset + Z.Beherrschung.Sanftmut, speichern);
+                Feld.abgleichen(ref Somnigravis, data, offset + Z.Beherrschung.Somnigravis, speichern);
+                Feld.abgleichen(ref Zwingtanz, data, offset + Z.Beherrschung.Zwingtanz, speichern);
             }
         }
 
         public class DämonologieZauber
         {
-            public sbyte Furror_Blut, Geister_bannen, Geister_rufen, Heptagon, Krähenruf, Skelettarius;
+            public sbyte Furor_Blut, Geister_bannen, Geister_rufen, Heptagon, Krähenruf, Skelettarius;
 
             internal void abgleichen(byte[] data, uint offset, bool speichern)
             {
-                Feld.abgleichen(ref Furror_Blut, data, offset + Z.Dämonologie.Furor_Blut, speichern);
+                Feld.abgleichen(ref Furor_Blut, data, offset + Z.Dämonologie.Furor_Blut, speichern);
                 Feld.abgleichen(ref Geister_bannen, data, offset + Z.Dämonologie.Geister_bannen, speichern);
                 Feld.abgleichen(ref Geister_rufen, data, offset + Z.Dämonologie.Geister_rufen, speichern);
                 Feld.abgleichen(ref Heptagon, data, offset + Z.Dämonologie.Heptagon, speichern);
@@ -219,12 +219,12 @@ namespace DSA_Savegame_Editor.GameData_Classes
 
         public class VeränderungZauber
         {
-            public sbyte Avbvenum, Aeolitus, Brenne, Claudibus, Dunkelheit, Erstarre;
+            public sbyte Abvenum, Aeolitus, Brenne, Claudibus, Dunkelheit, Erstarre;
             public sbyte Flim_Flam, Schmelze, Silentium, Sturmgebrüll;
 
             internal void abgleichen(byte[] data, uint offset, bool speichern)
             {
-                Feld.abgleichen(ref Avbvenum, data, offset + Z.Veränderung.Abvenum, speichern);
+                Feld.abgleichen(ref Abvenum, data, offset + Z.Veränderung.Abvenum, speichern);
                 Feld.abgleichen(ref Aeolitus, data, offset + Z.Veränderung.Aeolitus, speichern);
                 Feld.abgleichen(ref Brenne, data, offset + Z.Veränderung.Brenne, speichern);
                 Feld.abgleichen(ref Claudibus, data, offset + Z.Veränderung.Claudibus, speichern);
