@@ -66,10 +66,6 @@ namespace DSA_Savegame_Editor
         /// </summary>
         public static class Character
         {
-            /// <summary>
-            /// The version 1 scan in SavegameHeader steps by the literal 1754 rather than this
-            /// constant, so changing this value alone does not change the scan.
-            /// </summary>
             public const uint CharacterDataLength = 1754;
 
             /// <summary>

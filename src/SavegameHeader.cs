@@ -48,8 +48,8 @@ namespace DSA_Savegame_Editor
         //----------------------------------------------------------------------------------------
         public void LoadData(string filename)
         {
-            uint savegameStart = 0;
-            uint iLi = 0, iHi=0;
+            uint ansehenPos = 0;
+            uint searchStart = 0, characterOffset=0;
 
             // A missing file leaves every field unchanged, including the buffer from an earlier
             // load.
@@ -66,28 +66,26 @@ namespace DSA_Savegame_Editor
             Version_1 = itsData[14];
             Version_2 = itsData[15];
 
-            uint nextCharakterOffset = 0;
-
             // Start of Ansehen bei den Göttern
             AnsehenGötterGefunden = false;
 
             // Read the ansehen bei den Göttern
             if (Version == 1)
             {
-                savegameStart = Offsets.GenerellSaveGameInfos.AnsehenBeiDenGöttern_DSA1;
+                ansehenPos = Offsets.GenerellSaveGameInfos.AnsehenBeiDenGöttern_DSA1;
                 AnsehenGötterGefunden = true;
             }
 
-            // Get Offset to nextCharacter
-            uint OffsetToNextCharacter = 0;
+            // Get Offset to next god
+            uint offsetZumNächstenGott = 0;
 
             switch (Version)
             {
-                case 1: OffsetToNextCharacter = Offsets.GenerellSaveGameInfos.OffsetZumNächstenGott_DSA1; break;
+                case 1: offsetZumNächstenGott = Offsets.GenerellSaveGameInfos.OffsetZumNächstenGott_DSA1; break;
             }
 
             // clear Ansehen bei den Göttern
-            for (int i = 0; i < 14; i++)
+            for (int i = 0; i < AnsehenBeiDenGöttern.Length; i++)
             {
                 AnsehenBeiDenGöttern[i] = 0;
             }
@@ -105,8 +103,8 @@ namespace DSA_Savegame_Editor
                         // Little-endian 32-bit value. In the default unchecked context the top
                         // byte carries the sign, so bytes FF FF FF FF read as -1, and saving
                         // writes the same four bytes back.
-                        AnsehenBeiDenGöttern[i] = (int)(itsData[savegameStart + 0] + (0x100 * itsData[savegameStart + 1]) + (0x10000 * itsData[savegameStart + 2]) + (0x1000000 * itsData[savegameStart + 3]));
-                        savegameStart += (uint)OffsetToNextCharacter;
+                        AnsehenBeiDenGöttern[i] = itsData[ansehenPos + 0] + (0x100 * itsData[ansehenPos + 1]) + (0x10000 * itsData[ansehenPos + 2]) + (0x1000000 * itsData[ansehenPos + 3]);
+                        ansehenPos += offsetZumNächstenGott;
                     }
                 }
             }
@@ -170,14 +168,11 @@ namespace DSA_Savegame_Editor
             {
                 // Versions 2 and above find up to seven characters by chaining marker searches.
                 // Versions below 2 take the fixed-stride scan in the else branch.
-                nextCharakterOffset = 0;
-
                 // char 0
-                iLi = nextCharakterOffset;
-                iHi = this.getCharacterOffset(iLi, Version);
+                characterOffset = this.getCharacterOffset(searchStart, Version);
                 // A missing marker ends the load. This slot and all later ones are cleared, and
                 // the method returns.
-                if (iHi == 0)
+                if (characterOffset == 0)
                 {
                     for (byte pos = 0; pos < itsNumberChars; pos++)
                     {
@@ -186,14 +181,14 @@ namespace DSA_Savegame_Editor
                     }
                     return;
                 }
-                iLi = iHi;
+                searchStart = characterOffset;
 
-                this.itsCharacterOffsets[0] = iHi;
+                this.itsCharacterOffsets[0] = characterOffset;
                 this.itsCharacters[0] = Character.getNewInstance(ref itsData, this.itsCharacterOffsets[0], Version);
 
                 // char 1
-                iHi = this.getCharacterOffset(iLi, Version);
-                if (iHi == 0)
+                characterOffset = this.getCharacterOffset(searchStart, Version);
+                if (characterOffset == 0)
                 {
                     for (byte pos = 1; pos < itsNumberChars; pos++)
                     {
@@ -202,13 +197,13 @@ namespace DSA_Savegame_Editor
                     }
                     return;
                 }
-                iLi = iHi;
-                this.itsCharacterOffsets[1] = iHi;
+                searchStart = characterOffset;
+                this.itsCharacterOffsets[1] = characterOffset;
                 this.itsCharacters[1] = Character.getNewInstance(ref itsData, this.itsCharacterOffsets[1], Version);
 
                 // char 2
-                iHi = this.getCharacterOffset(iLi, Version);
-                if (iHi == 0)
+                characterOffset = this.getCharacterOffset(searchStart, Version);
+                if (characterOffset == 0)
                 {
                     for (byte pos = 2; pos < itsNumberChars; pos++)
                     {
@@ -217,13 +212,13 @@ namespace DSA_Savegame_Editor
                     }
                     return;
                 }
-                iLi = iHi;
-                this.itsCharacterOffsets[2] = iHi;
+                searchStart = characterOffset;
+                this.itsCharacterOffsets[2] = characterOffset;
                 this.itsCharacters[2] = Character.getNewInstance(ref itsData, this.itsCharacterOffsets[2], Version);
 
                 // char 3
-                iHi = this.getCharacterOffset(iLi, Version);
-                if (iHi == 0)
+                characterOffset = this.getCharacterOffset(searchStart, Version);
+                if (characterOffset == 0)
                 {
                     for (byte pos = 3; pos < itsNumberChars; pos++)
                     {
@@ -232,13 +227,13 @@ namespace DSA_Savegame_Editor
                     }
                     return;
                 }
-                iLi = iHi;
-                this.itsCharacterOffsets[3] = iHi;
+                searchStart = characterOffset;
+                this.itsCharacterOffsets[3] = characterOffset;
                 this.itsCharacters[3] = Character.getNewInstance(ref itsData, this.itsCharacterOffsets[3], Version);
 
                 // char 4
-                iHi = this.getCharacterOffset(iLi, Version);
-                if (iHi == 0)
+                characterOffset = this.getCharacterOffset(searchStart, Version);
+                if (characterOffset == 0)
                 {
                     for (byte pos = 4; pos < itsNumberChars; pos++)
                     {
@@ -247,13 +242,13 @@ namespace DSA_Savegame_Editor
                     }
                     return;
                 }
-                iLi = iHi;
-                this.itsCharacterOffsets[4] = iHi;
+                searchStart = characterOffset;
+                this.itsCharacterOffsets[4] = characterOffset;
                 this.itsCharacters[4] = Character.getNewInstance(ref itsData, this.itsCharacterOffsets[4], Version);
 
                 // char 5
-                iHi = this.getCharacterOffset(iLi, Version);
-                if (iHi == 0)
+                characterOffset = this.getCharacterOffset(searchStart, Version);
+                if (characterOffset == 0)
                 {
                     for (byte pos = 5; pos < itsNumberChars; pos++)
                     {
@@ -262,13 +257,13 @@ namespace DSA_Savegame_Editor
                     }
                     return;
                 }
-                iLi = iHi;
-                this.itsCharacterOffsets[5] = iHi;
+                searchStart = characterOffset;
+                this.itsCharacterOffsets[5] = characterOffset;
                 this.itsCharacters[5] = Character.getNewInstance(ref itsData, this.itsCharacterOffsets[5], Version);
 
                 // char 6
-                iHi = this.getCharacterOffset(iLi, Version);
-                if (iHi == 0)
+                characterOffset = this.getCharacterOffset(searchStart, Version);
+                if (characterOffset == 0)
                 {
                     for (byte pos = 6; pos < itsNumberChars; pos++)
                     {
@@ -277,14 +272,14 @@ namespace DSA_Savegame_Editor
                     }
                     return;
                 }
-                iLi = iHi;
-                this.itsCharacterOffsets[6] = iHi;
+                searchStart = characterOffset;
+                this.itsCharacterOffsets[6] = characterOffset;
                 this.itsCharacters[6] = Character.getNewInstance(ref itsData, this.itsCharacterOffsets[6], Version);
             }
             else //DSA1
             {
                 // get Characters
-                for (int pos = 0; pos < 7; pos++)
+                for (int pos = 0; pos < itsNumberChars; pos++)
                 {
                     itsCharacterOffsets[pos] = 0;
                     itsCharacters[pos] = null;
@@ -296,17 +291,17 @@ namespace DSA_Savegame_Editor
                     // The hidden character is found by an eight-byte marker: seven uppercase
                     // letters followed by a zero byte. Only the first occurrence is used. It
                     // always goes to slot 6, which the party-position scan below never fills.
-                    if (itsData[i] == (byte)'N' && itsData[i + 1] == (byte)'A' && itsData[i + 2] == (byte)'R' &&
-                        itsData[i + 3] == (byte)'I' && itsData[i + 4] == (byte)'E' && itsData[i + 5] == (byte)'L' &&
-                        itsData[i + 6] == (byte)'L' && itsData[i + 7] == (byte)0)
+                    if (itsData[i] == 'N' && itsData[i + 1] == 'A' && itsData[i + 2] == 'R' &&
+                        itsData[i + 3] == 'I' && itsData[i + 4] == 'E' && itsData[i + 5] == 'L' &&
+                        itsData[i + 6] == 'L' && itsData[i + 7] == 0)
                     {
                         // Checks up to six 1754-byte records starting at the marker and takes the
                         // first whose party-position byte (offset 138) is non-zero. With the
                         // marker at 5000, the candidates start at 5000, 6754, 8508, 10262, 12016
                         // and 13770, as far as the file reaches. If none qualifies, slot 6 stays empty.
-                        for (uint j = i; j < i + 1754 * 6 && j + 138 < itsData.Length; j += 1754)
+                        for (uint j = i; j < i + Offsets.Character.CharacterDataLength * 6 && j + Offsets.Character.Generell.Position_in_Heldengruppe < itsData.Length; j += Offsets.Character.CharacterDataLength)
                         {
-                            if (itsData[j + 138] != 0)
+                            if (itsData[j + Offsets.Character.Generell.Position_in_Heldengruppe] != 0)
                             {
                                 itsCharacterOffsets[6] = j;
                                 itsCharacters[6] = Character.getNewInstance(ref itsData, this.itsCharacterOffsets[6], Version);
@@ -326,7 +321,7 @@ namespace DSA_Savegame_Editor
                            (uint)(itsData[Offsets.GenerellSaveGameInfos.OffsetFirstChar +  1] * 0x100) +
                            (uint)(itsData[Offsets.GenerellSaveGameInfos.OffsetFirstChar +  2] * 0x10000) +
                            (uint)(itsData[Offsets.GenerellSaveGameInfos.OffsetFirstChar +  3] * 0x1000000);
-                           i < itsData.Length; i +=1754)
+                           i < itsData.Length; i += Offsets.Character.CharacterDataLength)
                 {
                     bool Fail = false;
 
@@ -407,7 +402,7 @@ namespace DSA_Savegame_Editor
             this.saveSavegameHeader();
 
             // Save changed characters
-            for (int i = 0; i < 7; i++)
+            for (int i = 0; i < itsNumberChars; i++)
             {
                 if (this.itsCharacters[i] != null)
                 {
@@ -469,7 +464,7 @@ namespace DSA_Savegame_Editor
             // Ansehen bei den Göttern (only DSA1)
             uint pos = Offsets.GenerellSaveGameInfos.AnsehenBeiDenGöttern_DSA1;
 
-            for (int i = 0; i < 14; i++)
+            for (int i = 0; i < AnsehenBeiDenGöttern.Length; i++)
             {
                 if (Version == 1)
                 {
@@ -479,7 +474,7 @@ namespace DSA_Savegame_Editor
                     itsData[pos + 1] = (byte)((AnsehenBeiDenGöttern[i] & 0xff00) >> 8);
                     itsData[pos + 2] = (byte)((AnsehenBeiDenGöttern[i] & 0xff0000) >> 16);
                     itsData[pos + 3] = (byte)((AnsehenBeiDenGöttern[i] & 0xff000000) >> 24);
-                    pos += 4;
+                    pos += Offsets.GenerellSaveGameInfos.OffsetZumNächstenGott_DSA1;
                 }
             }
 
