@@ -45,19 +45,19 @@ namespace DSA_Savegame_Editor
 							if (Tod_01)
 								itsCharacterPanels[i].BackgroundImage = this.DSA2CharacterImageList.Images[123]; //Charaktertotenschädel
 							else
-								itsCharacterPanels[i].BackgroundImage = (Image)itsCharacters[i].Generell.CharacterPicture;
+								itsCharacterPanels[i].BackgroundImage = itsCharacters[i].Generell.CharacterPicture;
 							break;
 						case 2:
 							if (Tod_01)
 								itsCharacterPanels[i].BackgroundImage = this.DSA2CharacterImageList.Images[123]; //Charaktertotenschädel
 							else
-								itsCharacterPanels[i].BackgroundImage = (Image)new Bitmap(this.DSA2CharacterImageList.Images[(int)itsCharacters[i].Generell.CharacterPortrait]) ;
+								itsCharacterPanels[i].BackgroundImage = new Bitmap(this.DSA2CharacterImageList.Images[itsCharacters[i].Generell.CharacterPortrait]);
 							break;
 						case 3:
 							if (Tod_01)
 								itsCharacterPanels[i].BackgroundImage = this.DSA3CharacterImageList.Images[123]; //Charaktertotenschädel
 							else
-								itsCharacterPanels[i].BackgroundImage = (System.Drawing.Image)new System.Drawing.Bitmap(this.DSA3CharacterImageList.Images[(int)itsCharacters[i].Generell.CharacterPortrait]);
+								itsCharacterPanels[i].BackgroundImage = new Bitmap(this.DSA3CharacterImageList.Images[itsCharacters[i].Generell.CharacterPortrait]);
 							break;
 					}
 
@@ -133,13 +133,13 @@ namespace DSA_Savegame_Editor
 			switch (itsSavegameHeader.Version)
 			{
 				case 1:
-					pBPortrait.BackgroundImage = (Image)itsCharacters[itsCurrentCharacter].Generell.CharacterPicture;
+					pBPortrait.BackgroundImage = itsCharacters[itsCurrentCharacter].Generell.CharacterPicture;
 					break;
 				case 2:
-					pBPortrait.BackgroundImage = (Image)new Bitmap(this.DSA2CharacterImageList.Images[(int)itsCharacters[itsCurrentCharacter].Generell.CharacterPortrait]);
+					pBPortrait.BackgroundImage = new Bitmap(this.DSA2CharacterImageList.Images[itsCharacters[itsCurrentCharacter].Generell.CharacterPortrait]);
 					break;
 				case 3:
-					pBPortrait.BackgroundImage = (Image)new Bitmap(this.DSA3CharacterImageList.Images[(int)itsCharacters[itsCurrentCharacter].Generell.CharacterPortrait]);
+					pBPortrait.BackgroundImage = new Bitmap(this.DSA3CharacterImageList.Images[itsCharacters[itsCurrentCharacter].Generell.CharacterPortrait]);
 					break;
 			}
 		}

@@ -759,7 +759,7 @@ namespace DSA_Savegame_Editor
             h = neuesFeld<NumericUpDown>(box, 300, y, 60, 20);
             foreach (NumericUpDown feld in new NumericUpDown[] { d, s, h })
             {
-                feld.Maximum = 4294967295;
+                feld.Maximum = uint.MaxValue;
                 feld.ValueChanged += nUD_Gold_ValueChanged;
             }
             return neuesFeld<Label>(box, 8, y + 3, 118, 17);

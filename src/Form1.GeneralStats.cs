@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Goetter = DSA_Savegame_Editor.Enumerations.AnsehenBeiDenGöttern;
 
 namespace DSA_Savegame_Editor
 {
@@ -172,28 +173,24 @@ namespace DSA_Savegame_Editor
 			{
 				this.gB_Ansehen_bei_den_Göttern.Enabled = false;
 			}
-			// Each deity reads a fixed index of AnsehenBeiDenGöttern, which is not the order of
-			// the controls here.
-			this.nUD_AnsehenGötter_Boron.Value 		= (decimal)this.itsSavegameHeader.AnsehenBeiDenGöttern[4];
-			this.nUD_AnsehenGötter_Efferd.Value 	= (decimal)this.itsSavegameHeader.AnsehenBeiDenGöttern[2];
-			this.nUD_AnsehenGötter_Firun.Value 		= (decimal)this.itsSavegameHeader.AnsehenBeiDenGöttern[6];
-			this.nUD_AnsehenGötter_Hesinde.Value 	= (decimal)this.itsSavegameHeader.AnsehenBeiDenGöttern[5];
-			this.nUD_AnsehenGötter_Ifirn.Value 		= (decimal)this.itsSavegameHeader.AnsehenBeiDenGöttern[13];
-			this.nUD_AnsehenGötter_Ingerimm.Value 	= (decimal)this.itsSavegameHeader.AnsehenBeiDenGöttern[10];
-			this.nUD_AnsehenGötter_Peraine.Value 	= (decimal)this.itsSavegameHeader.AnsehenBeiDenGöttern[9];
-			this.nUD_AnsehenGötter_Phex.Value 		= (decimal)this.itsSavegameHeader.AnsehenBeiDenGöttern[8];
-			this.nUD_AnsehenGötter_Praios.Value 	= (decimal)this.itsSavegameHeader.AnsehenBeiDenGöttern[0];
-			this.nUD_AnsehenGötter_Rhaja.Value 		= (decimal)this.itsSavegameHeader.AnsehenBeiDenGöttern[11];
-			this.nUD_AnsehenGötter_Rondra.Value 	= (decimal)this.itsSavegameHeader.AnsehenBeiDenGöttern[1];
-			this.nUD_AnsehenGötter_Swafnir.Value 	= (decimal)this.itsSavegameHeader.AnsehenBeiDenGöttern[12];
-			this.nUD_AnsehenGötter_Travia.Value 	= (decimal)this.itsSavegameHeader.AnsehenBeiDenGöttern[3];
-			this.nUD_AnsehenGötter_Tsa.Value 		= (decimal)this.itsSavegameHeader.AnsehenBeiDenGöttern[7];
+			this.nUD_AnsehenGötter_Boron.Value 		= this.itsSavegameHeader.AnsehenBeiDenGöttern[(int)Goetter.Boron];
+			this.nUD_AnsehenGötter_Efferd.Value 	= this.itsSavegameHeader.AnsehenBeiDenGöttern[(int)Goetter.Efferd];
+			this.nUD_AnsehenGötter_Firun.Value 		= this.itsSavegameHeader.AnsehenBeiDenGöttern[(int)Goetter.Firun];
+			this.nUD_AnsehenGötter_Hesinde.Value 	= this.itsSavegameHeader.AnsehenBeiDenGöttern[(int)Goetter.Hesinde];
+			this.nUD_AnsehenGötter_Ifirn.Value 		= this.itsSavegameHeader.AnsehenBeiDenGöttern[(int)Goetter.Ifirn];
+			this.nUD_AnsehenGötter_Ingerimm.Value 	= this.itsSavegameHeader.AnsehenBeiDenGöttern[(int)Goetter.Ingerimm];
+			this.nUD_AnsehenGötter_Peraine.Value 	= this.itsSavegameHeader.AnsehenBeiDenGöttern[(int)Goetter.Peraine];
+			this.nUD_AnsehenGötter_Phex.Value 		= this.itsSavegameHeader.AnsehenBeiDenGöttern[(int)Goetter.Phex];
+			this.nUD_AnsehenGötter_Praios.Value 	= this.itsSavegameHeader.AnsehenBeiDenGöttern[(int)Goetter.Praios];
+			this.nUD_AnsehenGötter_Rhaja.Value 		= this.itsSavegameHeader.AnsehenBeiDenGöttern[(int)Goetter.Rhaja];
+			this.nUD_AnsehenGötter_Rondra.Value 	= this.itsSavegameHeader.AnsehenBeiDenGöttern[(int)Goetter.Rondra];
+			this.nUD_AnsehenGötter_Swafnir.Value 	= this.itsSavegameHeader.AnsehenBeiDenGöttern[(int)Goetter.Swafnir];
+			this.nUD_AnsehenGötter_Travia.Value 	= this.itsSavegameHeader.AnsehenBeiDenGöttern[(int)Goetter.Travia];
+			this.nUD_AnsehenGötter_Tsa.Value 		= this.itsSavegameHeader.AnsehenBeiDenGöttern[(int)Goetter.Tsa];
 			// Every money field is disabled first, so a field is editable afterwards only if an
 			// occupied slot re-enables it under Version 1.
-			NumericUpDown[] goldNUDs = this.itsCharacterGoldNUDs;
-			for (int i = 0; i < goldNUDs.Length; i++)
+			foreach (NumericUpDown numericUpDown in this.itsCharacterGoldNUDs)
 			{
-				NumericUpDown numericUpDown = goldNUDs[i];
 				if (numericUpDown != null)
 				{
 					numericUpDown.Enabled = false;
@@ -218,9 +215,9 @@ namespace DSA_Savegame_Editor
 					// The coins come from the lowest digits of Geld. The first field gets the ones
 					// digit, the next the tens digit, and the last everything from the hundreds
 					// up. For example, 1234 gives 4, 3 and 12.
-					this.itsCharacterGoldNUDs[nudIndex    ].Value = (decimal)(this.itsCharacters[j].Generell.Geld % 10u);
-					this.itsCharacterGoldNUDs[nudIndex + 1].Value = (decimal)(this.itsCharacters[j].Generell.Geld % 100u / 10u);
-					this.itsCharacterGoldNUDs[nudIndex + 2].Value = (decimal)(this.itsCharacters[j].Generell.Geld / 100u);
+					this.itsCharacterGoldNUDs[nudIndex    ].Value = this.itsCharacters[j].Generell.Geld % 10u;
+					this.itsCharacterGoldNUDs[nudIndex + 1].Value = this.itsCharacters[j].Generell.Geld % 100u / 10u;
+					this.itsCharacterGoldNUDs[nudIndex + 2].Value = this.itsCharacters[j].Generell.Geld / 100u;
 					if (this.itsSavegameHeader.Version == 1)
 					{
 						this.itsCharacterGoldNUDs[nudIndex].Enabled = true;
@@ -231,9 +228,9 @@ namespace DSA_Savegame_Editor
 				else
 				{
 					this.itsGoldLabels[j].Text = string.Empty;
-					this.itsCharacterGoldNUDs[nudIndex].Value = new decimal(0);
-					this.itsCharacterGoldNUDs[nudIndex + 1].Value = new decimal(0);
-					this.itsCharacterGoldNUDs[nudIndex + 2].Value = new decimal(0);
+					this.itsCharacterGoldNUDs[nudIndex].Value = 0;
+					this.itsCharacterGoldNUDs[nudIndex + 1].Value = 0;
+					this.itsCharacterGoldNUDs[nudIndex + 2].Value = 0;
 				}
 				nudIndex += 3;
 			}
@@ -241,9 +238,9 @@ namespace DSA_Savegame_Editor
 			// show the party gold the savegame holds, which saveGeneralStats writes back.
 			if (this.itsSavegameHeader.Version == 1)
 			{
-				this.nUD_Gold_H_Gruppe.Value = (decimal)(goldSum % 10u);
-				this.nUD_Gold_S_Gruppe.Value = (decimal)(goldSum % 100u / 10u);
-				this.nUD_Gold_D_Gruppe.Value = (decimal)(goldSum / 100u);
+				this.nUD_Gold_H_Gruppe.Value = goldSum % 10u;
+				this.nUD_Gold_S_Gruppe.Value = goldSum % 100u / 10u;
+				this.nUD_Gold_D_Gruppe.Value = goldSum / 100u;
 				return;
 			}
 			// Fields 18 to 20 lie past the six character blocks, so the loop never writes them.
@@ -255,14 +252,14 @@ namespace DSA_Savegame_Editor
 			if (characterCount > 0u)
 			{
 				uint partyGold = this.itsSavegameHeader.Geld;
-				this.nUD_Gold_H_Gruppe.Value = (decimal)(partyGold % 10u);
-				this.nUD_Gold_S_Gruppe.Value = (decimal)(partyGold % 100u / 10u);
-				this.nUD_Gold_D_Gruppe.Value = (decimal)(partyGold / 100u);
+				this.nUD_Gold_H_Gruppe.Value = partyGold % 10u;
+				this.nUD_Gold_S_Gruppe.Value = partyGold % 100u / 10u;
+				this.nUD_Gold_D_Gruppe.Value = partyGold / 100u;
 				return;
 			}
-			this.nUD_Gold_H_Gruppe.Value = new decimal(0);
-			this.nUD_Gold_S_Gruppe.Value = new decimal(0);
-			this.nUD_Gold_D_Gruppe.Value = new decimal(0);
+			this.nUD_Gold_H_Gruppe.Value = 0;
+			this.nUD_Gold_S_Gruppe.Value = 0;
+			this.nUD_Gold_D_Gruppe.Value = 0;
 		}
 	}
 }

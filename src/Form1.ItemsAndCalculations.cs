@@ -134,7 +134,7 @@ namespace DSA_Savegame_Editor
             Item waffe = itsItems[(int)Enumerations.ItemSlot.Slot_Hand_rechts];
             if (waffe != null && waffe.ItemType <= Enumerations.ItemType.Wurfwaffe)
             {
-                itsCharacters[itsCurrentCharacter].ATPA.AT_der_Ausgerüsteten_Waffe = (sbyte)waffe.AT_Boni_Mali;
+                itsCharacters[itsCurrentCharacter].ATPA.AT_der_Ausgerüsteten_Waffe = waffe.AT_Boni_Mali;
                 itsCharacters[itsCurrentCharacter].ATPA.Gattung_der_Ausgerüsteten_Waffe = (Enumerations.Waffengattung)((int)waffe.ItemType + 1);
             }
             else
@@ -176,14 +176,14 @@ namespace DSA_Savegame_Editor
         private void loadCharacterGiftSlots()
         {
             for (int i = 0; i < itsCharacters[itsCurrentCharacter].GiftSlots.Length; i++)
-                for (int j = 0; j < 5; j++)
+                for (int j = 0; j < GiftKrankheitSlot.Länge; j++)
                     _GiftBoxes[i][j].Text = itsCharacters[itsCurrentCharacter].GiftSlots[i].bytes[j].ToString();
         }
 
         private void loadCharacterKrankheitsSlots()
         {
             for (int i = 0; i < itsCharacters[itsCurrentCharacter].KrankheitsSlots.Length; i++)
-                for (int j = 0; j < 5; j++)
+                for (int j = 0; j < GiftKrankheitSlot.Länge; j++)
                     _KrankheitsBoxes[i][j].Text = itsCharacters[itsCurrentCharacter].KrankheitsSlots[i].bytes[j].ToString();
         }
 

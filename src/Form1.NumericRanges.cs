@@ -5,7 +5,7 @@ namespace DSA_Savegame_Editor
 {
     public partial class Form1 : Form
     {
-        /// ReSharper disable once InconsistentNaming
+        // ReSharper disable once InconsistentNaming
         private void setNumericUpDownRange()
         {
             #region NumericUpDown Range
@@ -75,12 +75,10 @@ namespace DSA_Savegame_Editor
             nUD_Stufe.Minimum = -128;
             nUD_Stufe.Maximum = 127;
 
-            // 4294967295 is 2^32 - 1, the largest unsigned 32-bit value. The literal is a uint,
-            // and Minimum and Maximum are decimal, which holds it exactly, so no cast is needed.
-            // It is above int.MaxValue (2147483647), so this field cannot use int.MaxValue as its
-            // bound the way the reputation fields do.
+            // The largest unsigned 32-bit value is above int.MaxValue, so this field cannot use
+            // int.MaxValue as its bound the way the reputation fields do.
             nUD_AP.Minimum = 0;
-            nUD_AP.Maximum = 4294967295;
+            nUD_AP.Maximum = uint.MaxValue;
 
             // The MR base value and both MR bonus fields use the same signed-byte width.
             nUD_MR_Grundwert.Minimum = -128;

@@ -190,70 +190,70 @@ namespace DSA_Savegame_Editor
             // Item-Slots
             if (itsItems[0] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_01 = itsItems[0].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_01 = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_01 = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
 
             // Every slot is written on each save. A filled slot takes the array returned by the
-            // item's Data, and an empty one gets a new zeroed array of 0x1A (26) bytes, so a
-            // cleared slot replaces what the character held before. itsItems[0] to [15] map in
-            // order to ItemSlot_01 to ItemSlot_16.
+            // item's Data, and an empty one gets a new zeroed array of ItemSlot_Length (26) bytes,
+            // so a cleared slot replaces what the character held before. itsItems[0] to [15] map
+            // in order to ItemSlot_01 to ItemSlot_16.
             if (itsItems[1] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_02 = itsItems[1].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_02 = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_02 = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[2] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_03 = itsItems[2].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_03 = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_03 = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
 
             if (itsItems[3] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_04 = itsItems[3].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_04 = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_04 = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[4] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_05 = itsItems[4].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_05 = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_05 = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[5] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_06 = itsItems[5].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_06 = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_06 = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[6] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_07 = itsItems[6].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_07 = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_07 = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[7] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_08 = itsItems[7].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_08 = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_08 = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[8] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_09 = itsItems[8].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_09 = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_09 = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[9] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_10 = itsItems[9].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_10 = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_10 = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[10] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_11 = itsItems[10].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_11 = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_11 = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[11] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_12 = itsItems[11].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_12 = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_12 = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[12] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_13 = itsItems[12].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_13 = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_13 = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[13] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_14 = itsItems[13].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_14 = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_14 = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             if (itsItems[14] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_15 = itsItems[14].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_15 = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_15 = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[15] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_16 = itsItems[15].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_16 = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_16 = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
 
             
             // From index 16 on, itsItems positions do not follow the order of the writes: 16 Helm,
@@ -263,67 +263,67 @@ namespace DSA_Savegame_Editor
             // positions. itsItems needs at least 31 entries, since an index past its end throws.
             if (itsItems[16] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Helm = itsItems[16].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Helm = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Helm = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
 
             if (itsItems[24] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Amulett = itsItems[24].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Amulett = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Amulett = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[25] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Umhang = itsItems[25].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Umhang = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Umhang = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[26] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Brustpanzer = itsItems[26].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Brustpanzer = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Brustpanzer = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[17] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Armpanzer = itsItems[17].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Armpanzer = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Armpanzer = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[22] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Beinpanzer = itsItems[22].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Beinpanzer = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Beinpanzer = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[23] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Gürtel = itsItems[23].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Gürtel = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Gürtel = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[18] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Handgelenk_rechts = itsItems[18].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Handgelenk_rechts = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Handgelenk_rechts = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[27] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Handgelenk_links = itsItems[27].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Handgelenk_links = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Handgelenk_links = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             // itsItems[19] is the right hand. calculateATPABoni reads the wielded weapon from the
             // same position (Slot_Hand_rechts).
             if (itsItems[19] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Hand_rechts = itsItems[19].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Hand_rechts = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Hand_rechts = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[28] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Hand_links = itsItems[28].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Hand_links = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Hand_links = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[20] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Ring_rechts = itsItems[20].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Ring_rechts = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Ring_rechts = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[29] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Ring_links = itsItems[29].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Ring_links = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Ring_links = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             
             if (itsItems[21] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Hose = itsItems[21].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Hose = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Hose = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
             
             if (itsItems[30] != null)
             { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Schuhe = itsItems[30].Data; }
-            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Schuhe = new byte[0x1A]; }
+            else { itsCharacters[itsCurrentCharacter].Ausrüstung.ItemSlot_Schuhe = new byte[Offsets.Character.Ausrüstung.ItemSlot_Length]; }
 
             
             // Ausgerüstete Waffe: AT-Modifikator und Gattung der Waffe in der rechten Hand

@@ -64,8 +64,8 @@ namespace DSA_Savegame_Editor {
         private NumericUpDown[] itsNegativeEigenschaften_Bonus = new NumericUpDown[7];
         private NumericUpDown[] itsNegativeEigenschaften_ModGesammt = new NumericUpDown[7];
 
-        private List<TextBox[]> _GiftBoxes = new List<TextBox[]>(7);
-        private List<TextBox[]> _KrankheitsBoxes = new List<TextBox[]>(9);
+        private List<TextBox[]> _GiftBoxes = new List<TextBox[]>(9);
+        private List<TextBox[]> _KrankheitsBoxes = new List<TextBox[]>(7);
 
         private List<KeyValuePair<string, string>> itsFilenames = new List<KeyValuePair<string, string>> ();
 
@@ -294,8 +294,6 @@ namespace DSA_Savegame_Editor {
             //Gifte
             for (int i = 0; i < 9; ++i)
             {
-                // Nine rows of five boxes are added, although the list was created with a capacity
-                // of seven. That capacity is only a starting size, and the list grows as needed.
                 // Row i holds Vergiftung_(i+1)_Slot_1 to _Slot_5.
                 _GiftBoxes.Add(new TextBox[5]);
             }
