@@ -97,10 +97,10 @@ namespace DSA_Savegame_Editor
             System.Drawing.Graphics graphics;
             int height = 5; // 2* height = Höhe eines Balkens
             int border_width = 2;
-            System.Drawing.SolidBrush Hintergrund = new System.Drawing.SolidBrush(System.Drawing.ColorTranslator.FromHtml("0x8EBE8A"));
+            System.Drawing.SolidBrush Hintergrund_LE = new System.Drawing.SolidBrush(System.Drawing.ColorTranslator.FromHtml("0x8EBE8A"));
             System.Drawing.SolidBrush Vordergr_LE= new System.Drawing.SolidBrush(System.Drawing.ColorTranslator.FromHtml("0x149600"));
-            System.Drawing.SolidBrush Vordergr_AE = new System.Drawing.SolidBrush(System.Drawing.ColorTranslator.FromHtml("0xEF8E65"));
-            System.Drawing.SolidBrush Vordergr_AE_red = new System.Drawing.SolidBrush(System.Drawing.ColorTranslator.FromHtml("0xE30014"));
+            System.Drawing.SolidBrush Hintergrund_AE = new System.Drawing.SolidBrush(System.Drawing.ColorTranslator.FromHtml("0xEF8E65"));
+            System.Drawing.SolidBrush Vordergr_AE = new System.Drawing.SolidBrush(System.Drawing.ColorTranslator.FromHtml("0xE30014"));
             System.Drawing.SolidBrush Hintergrund_Balken = new System.Drawing.SolidBrush(System.Drawing.ColorTranslator.FromHtml("0xD7D7D7"));
             System.Drawing.SolidBrush Rand = new System.Drawing.SolidBrush(System.Drawing.ColorTranslator.FromHtml("0xD7D7D7"));
             float LE_ratio;
@@ -129,7 +129,7 @@ namespace DSA_Savegame_Editor
                                 LE_ratio = 0;
                             if (LE_ratio > 1)
                                 LE_ratio = 1;
-                            graphics.FillRectangle(Hintergrund, new System.Drawing.Rectangle(border_width, border_width, width - 2 * border_width, height)); //gibt den Hindergrund des LE-Balkens
+                            graphics.FillRectangle(Hintergrund_LE, new System.Drawing.Rectangle(border_width, border_width, width - 2 * border_width, height)); //gibt den Hindergrund des LE-Balkens
                             graphics.FillRectangle(Vordergr_LE, new System.Drawing.Rectangle(border_width, border_width, (int)((width - 2 * border_width) * LE_ratio), height));//LE-Balken
                         }
 
@@ -141,8 +141,8 @@ namespace DSA_Savegame_Editor
                             if (AE_ratio > 1)
                                 AE_ratio = 1;
                                 
-                            graphics.FillRectangle(Vordergr_AE, new System.Drawing.Rectangle(border_width, height + border_width, width - 2 * border_width, height));
-                            graphics.FillRectangle(Vordergr_AE_red, new System.Drawing.Rectangle(border_width, height + border_width, (int)((width - 2 * border_width) * AE_ratio), height));
+                            graphics.FillRectangle(Hintergrund_AE, new System.Drawing.Rectangle(border_width, height + border_width, width - 2 * border_width, height));
+                            graphics.FillRectangle(Vordergr_AE, new System.Drawing.Rectangle(border_width, height + border_width, (int)((width - 2 * border_width) * AE_ratio), height));
                         }
                     }
 
@@ -169,7 +169,7 @@ namespace DSA_Savegame_Editor
                         if (LE_ratio > 1)
                             LE_ratio = 1;
 
-                        graphics.FillRectangle(Hintergrund, new System.Drawing.Rectangle(border_width, border_width, width - 2 * border_width, height)); //gibt den Hindergrund des LE-Balkens
+                        graphics.FillRectangle(Hintergrund_LE, new System.Drawing.Rectangle(border_width, border_width, width - 2 * border_width, height)); //gibt den Hindergrund des LE-Balkens
                         graphics.FillRectangle(Vordergr_LE, new System.Drawing.Rectangle(border_width, border_width, (int)((width - 2 * border_width) * LE_ratio), height));//LE-Balken
                     }
 
@@ -181,18 +181,18 @@ namespace DSA_Savegame_Editor
                         if (AE_ratio > 1)
                             AE_ratio = 1;
 
-                        graphics.FillRectangle(Vordergr_AE, new System.Drawing.Rectangle(border_width, height + border_width, width - 2 * border_width, height));
-                        graphics.FillRectangle(Vordergr_AE_red, new System.Drawing.Rectangle(border_width, height + border_width, (int)((width - 2 * border_width) * AE_ratio), height));
+                        graphics.FillRectangle(Hintergrund_AE, new System.Drawing.Rectangle(border_width, height + border_width, width - 2 * border_width, height));
+                        graphics.FillRectangle(Vordergr_AE, new System.Drawing.Rectangle(border_width, height + border_width, (int)((width - 2 * border_width) * AE_ratio), height));
                     }
                 }
 
                 graphics.Dispose();
             }
 
-            Hintergrund.Dispose();
+            Hintergrund_LE.Dispose();
             Vordergr_LE.Dispose();
+            Hintergrund_AE.Dispose();
             Vordergr_AE.Dispose();
-            Vordergr_AE_red.Dispose();
             Hintergrund_Balken.Dispose();
             Rand.Dispose();
         }
@@ -291,8 +291,8 @@ namespace DSA_Savegame_Editor
                 }
                 else
                 {
-                    var temp = itsItems[(int)itsCurrentItem];
-                    this.nUD_Item_WeaponBF.Value = ItemList.getItem(temp.ID, temp.ID_Zusatz, this.itsSavegameHeader.Version).BruchFaktor;
+                    var item = itsItems[(int)itsCurrentItem];
+                    this.nUD_Item_WeaponBF.Value = ItemList.getItem(item.ID, item.ID_Zusatz, this.itsSavegameHeader.Version).BruchFaktor;
                     this.nUD_Item_WeaponBF.Enabled = true;
                 }
 
@@ -507,7 +507,7 @@ namespace DSA_Savegame_Editor
                     this.nUD_Last.Value -= itsItems[(int)itsCurrentItem].Gewicht * count;
 
                 //RK und MR-Bonus-Boni entfernen, wenn Rüstungen oder Kleidung gelöscht wurden
-                if ((int)itsCurrentItem > 15)
+                if (itsCurrentItem > Enumerations.ItemSlot.Slot_16)
                 {
                     temp = this.nUD_RK.Value - itsItems[(int)itsCurrentItem].RK_Bonus;
 
@@ -568,12 +568,8 @@ namespace DSA_Savegame_Editor
         {
             this.errorProvider1.SetError(this.tb_Name, null);
 
-            char chara;
-
-            foreach (char temp in this.tb_Name.Text)
+            foreach (char chara in this.tb_Name.Text)
             {
-                chara = temp;
-
                 //text ist automatisch in Großbuchstaben(DSA1)/Großschreibung(DSA2+)
                 if (this.itsSavegameHeader.Version >= 2)//DSA2+
                 {
@@ -604,9 +600,9 @@ namespace DSA_Savegame_Editor
                     fullGoldvalue += (uint)this.itsCharacterGoldNUDs[i + 2].Value * 100;
                 }
 
-                this.nUD_Gold_H_Gruppe.Value = (decimal)(fullGoldvalue % 10);
-                this.nUD_Gold_S_Gruppe.Value = (decimal)(fullGoldvalue % 100 / 10);
-                this.nUD_Gold_D_Gruppe.Value = (decimal)(fullGoldvalue / 100);
+                this.nUD_Gold_H_Gruppe.Value = fullGoldvalue % 10;
+                this.nUD_Gold_S_Gruppe.Value = fullGoldvalue % 100 / 10;
+                this.nUD_Gold_D_Gruppe.Value = fullGoldvalue / 100;
             }
             else
             {
@@ -620,9 +616,9 @@ namespace DSA_Savegame_Editor
                 {
                     if (this.itsCharacters[i] != null)
                     {
-                        this.itsCharacterGoldNUDs[i * 3].Value = (decimal)(fullGoldvalue % 10);
-                        this.itsCharacterGoldNUDs[i * 3 + 1].Value = (decimal)(fullGoldvalue % 100 / 10);
-                        this.itsCharacterGoldNUDs[i * 3 + 2].Value = (decimal)(fullGoldvalue / 100);
+                        this.itsCharacterGoldNUDs[i * 3].Value = fullGoldvalue % 10;
+                        this.itsCharacterGoldNUDs[i * 3 + 1].Value = fullGoldvalue % 100 / 10;
+                        this.itsCharacterGoldNUDs[i * 3 + 2].Value = fullGoldvalue / 100;
                     }
                     else
                     {
@@ -636,19 +632,19 @@ namespace DSA_Savegame_Editor
 
         void bt_Gruppe_heilen_Click (object sender, System.EventArgs e)
         {
-            foreach (Character temp in this.itsCharacters)
+            foreach (Character held in this.itsCharacters)
             {
-                if (temp != null)
+                if (held != null)
                 {
-                    temp.Atribute.LebensEnergie_aktuell = temp.Atribute.LebensEnergie_maximal;
-                    temp.Atribute.AstralEnergie_aktuell = temp.Atribute.AstralEnergie_maximal;
+                    held.Atribute.LebensEnergie_aktuell = held.Atribute.LebensEnergie_maximal;
+                    held.Atribute.AstralEnergie_aktuell = held.Atribute.AstralEnergie_maximal;
 
-                    temp.Generell.Zustand.Tod_01 = false;
-                    temp.Generell.Zustand.Schlafend_02 = false;
-                    temp.Generell.Zustand.Versteinert_04 = false;
-                    temp.Generell.Zustand.Chamaelioni_10 = false;
-                    temp.Generell.Zustand.Verflucht_20 = false;
-                    temp.Generell.Zustand.Bewusstlos_40 = false;
+                    held.Generell.Zustand.Tod_01 = false;
+                    held.Generell.Zustand.Schlafend_02 = false;
+                    held.Generell.Zustand.Versteinert_04 = false;
+                    held.Generell.Zustand.Chamaelioni_10 = false;
+                    held.Generell.Zustand.Verflucht_20 = false;
+                    held.Generell.Zustand.Bewusstlos_40 = false;
                 }
             }
 

@@ -316,13 +316,12 @@ namespace DSA_Savegame_Editor
 				itsItems[30] = null;
 				
 
-			// i indexes itsItems and itsItemPanels together. j holds the picture index for the
-			// normal item list.
-			int i,j;
+			// i indexes itsItems and itsItemPanels together.
+			int i,imageIndex;
 			// Walks all 31 entries of itsItems and itsItemPanels, so both must have at least 31
 			// elements. A null entry clears the panel picture, so an empty slot never keeps the
 			// previous hero's picture.
-			for(i=0;i<31;i++)
+			for(i=0;i<itsItems.Length;i++)
 			{
 				if (itsItems[i]!=null)
 				{
@@ -330,9 +329,9 @@ namespace DSA_Savegame_Editor
 					// with ID_Zusatz 1 gives image 261. Any index past the end of ItemImageList
 					// falls back to image 0, so an unknown item still shows a picture instead of
 					// throwing.
-					j = itsItems[i].ID + (256 * itsItems[i].ID_Zusatz);
-					if (j >= ItemImageList.Images.Count)
-						j = 0;
+					imageIndex = itsItems[i].ID + (256 * itsItems[i].ID_Zusatz);
+					if (imageIndex >= ItemImageList.Images.Count)
+						imageIndex = 0;
 
 					// The special picture wins only when SpezialItemImageID is a valid index into
 					// SpecialItemImageList. A value of -1, or one at or past the list count, uses
@@ -342,7 +341,7 @@ namespace DSA_Savegame_Editor
 						itsItemPanels[i].BackgroundImage = SpecialItemImageList.Images[itsItems[i].SpezialItemImageID];
 					}
 					else
-						itsItemPanels[i].BackgroundImage = ItemImageList.Images[j];
+						itsItemPanels[i].BackgroundImage = ItemImageList.Images[imageIndex];
 				}
 				else
 					itsItemPanels[i].BackgroundImage = null;
@@ -351,14 +350,14 @@ namespace DSA_Savegame_Editor
 			//Symbole für Umhang, Amulett, Ring rechts und links, Armschiene, Beinschiene uns Handschelen malen
 			if(itsSavegameHeader.Version == 1)
 			{
-				itsItemPanels[24].BackgroundImage = otherImages.Images[0];
-				itsItemPanels[22].BackgroundImage = otherImages.Images[0];
-				itsItemPanels[23].BackgroundImage = otherImages.Images[0];
-				itsItemPanels[27].BackgroundImage = otherImages.Images[0];
-				itsItemPanels[18].BackgroundImage = otherImages.Images[0];
-				itsItemPanels[29].BackgroundImage = otherImages.Images[0];
-				itsItemPanels[20].BackgroundImage = otherImages.Images[0];
-				itsItemPanels[25].BackgroundImage = otherImages.Images[0];
+				itsItemPanels[(int)Enumerations.ItemSlot.Slot_Amulett].BackgroundImage = otherImages.Images[0];
+				itsItemPanels[(int)Enumerations.ItemSlot.Slot_Beinpanzer].BackgroundImage = otherImages.Images[0];
+				itsItemPanels[(int)Enumerations.ItemSlot.Slot_Gürtel].BackgroundImage = otherImages.Images[0];
+				itsItemPanels[(int)Enumerations.ItemSlot.Slot_Handgelenk_links].BackgroundImage = otherImages.Images[0];
+				itsItemPanels[(int)Enumerations.ItemSlot.Slot_Handgelenk_rechts].BackgroundImage = otherImages.Images[0];
+				itsItemPanels[(int)Enumerations.ItemSlot.Slot_Ring_links].BackgroundImage = otherImages.Images[0];
+				itsItemPanels[(int)Enumerations.ItemSlot.Slot_Ring_rechts].BackgroundImage = otherImages.Images[0];
+				itsItemPanels[(int)Enumerations.ItemSlot.Slot_Umhang].BackgroundImage = otherImages.Images[0];
 			}
 			// These calculations run only after itsItems and the panels hold the new hero's
 			// equipment. Placed before the item block, they would run while itsItems still held

@@ -339,10 +339,9 @@ namespace DSA_Savegame_Editor
             {
                 // DSA1 saves are searched directly in the configured folder, while DSA2 and DSA3
                 // saves sit in its GAMES subfolder.
-                string[] temp = Directory.GetFiles(Config.DSA1_Path, "*.GAM");
-                foreach (string item in temp)
+                foreach (string filename in Directory.GetFiles(Config.DSA1_Path, "*.GAM"))
                 {
-                    itsFilenames.Add(new KeyValuePair<string,string>(item, "DSA1: " + Path.GetFileNameWithoutExtension(item)));
+                    itsFilenames.Add(new KeyValuePair<string,string>(filename, "DSA1: " + Path.GetFileNameWithoutExtension(filename)));
                 }
             }
 
@@ -350,19 +349,17 @@ namespace DSA_Savegame_Editor
             // entries.
             if (Directory.Exists(Config.DSA2_Path + "\\GAMES") == true)
             {
-                string[] temp = Directory.GetFiles(Config.DSA2_Path + "\\GAMES", "*.GAM");
-                foreach (string item in temp)
+                foreach (string filename in Directory.GetFiles(Config.DSA2_Path + "\\GAMES", "*.GAM"))
                 {
-                    itsFilenames.Add(new KeyValuePair<string,string>(item, "DSA2: " + Path.GetFileNameWithoutExtension(item)));
+                    itsFilenames.Add(new KeyValuePair<string,string>(filename, "DSA2: " + Path.GetFileNameWithoutExtension(filename)));
                 }
             }
 
             if (Directory.Exists(Config.DSA3_Path + "\\GAMES") == true)
             {
-                string[] temp = Directory.GetFiles(Config.DSA3_Path + "\\GAMES", "*.GAM");
-                foreach (string item in temp)
+                foreach (string filename in Directory.GetFiles(Config.DSA3_Path + "\\GAMES", "*.GAM"))
                 {
-                    itsFilenames.Add(new KeyValuePair<string, string>(item, "DSA3: " + Path.GetFileNameWithoutExtension(item)));
+                    itsFilenames.Add(new KeyValuePair<string, string>(filename, "DSA3: " + Path.GetFileNameWithoutExtension(filename)));
                 }
             }
 
@@ -410,12 +407,12 @@ namespace DSA_Savegame_Editor
             panel2.Refresh();
 
             // load the new Image
-            int i = e.Item.ID + 256 * e.Item.ID_Zusatz;
+            int imageIndex = e.Item.ID + 256 * e.Item.ID_Zusatz;
             // The regular image is used only when that combined index exists in the list and the
             // item has no special image, which is marked by a negative SpezialItemImageID.
-            if (i < ItemImageList.Images.Count && e.Item.SpezialItemImageID < 0)
+            if (imageIndex < ItemImageList.Images.Count && e.Item.SpezialItemImageID < 0)
             {
-                itsItemPanels[(int)e.InputSlot].BackgroundImage = ItemImageList.Images[e.Item.ID + 256 * e.Item.ID_Zusatz];
+                itsItemPanels[(int)e.InputSlot].BackgroundImage = ItemImageList.Images[imageIndex];
             }
             else if (e.Item.SpezialItemImageID < 0 && e.Item.SpezialItemImageID < SpecialItemImageList.Images.Count)
             {
@@ -431,18 +428,18 @@ namespace DSA_Savegame_Editor
             }
             
             // recalculate last
-            int temp = 1;
+            int count = 1;
             if (itsItems[(int)e.InputSlot].Aufzählbarkeit == Enumerations.ItemAufzählbarkeit.Stapelbar)
             {
-                temp = itsItems[(int)e.InputSlot].Menge;
+                count = itsItems[(int)e.InputSlot].Menge;
             }
             // NumericUpDown throws ArgumentOutOfRangeException when Value is set outside Minimum
             // and Maximum, so each += and -= in this handler fails if the result leaves the
             // control's range.
-            nUD_Last.Value += itsItems[(int)e.InputSlot].Gewicht * temp;
+            nUD_Last.Value += itsItems[(int)e.InputSlot].Gewicht * count;
 
             // recalculate RK, MR-Bonus2
-            if ((int)itsCurrentItem > 15)
+            if (itsCurrentItem > Enumerations.ItemSlot.Slot_16)
             {
                 nUD_RK.Value += itsItems[(int)e.InputSlot].RK_Bonus;
                 nUD_MR_Bonus_2.Value += itsItems[(int)e.InputSlot].MR_Bonus;
@@ -459,7 +456,7 @@ namespace DSA_Savegame_Editor
             }
 
             // The attribute changes in this block apply only to items in slots 16 and above.
-            if ((int)e.InputSlot >= 16)
+            if (e.InputSlot >= Enumerations.ItemSlot.Slot_Helm)
             {
                 if (itsItems[(int)e.InputSlot].ID == 182 && itsItems[(int)e.InputSlot].ID_Zusatz == 0)
                 {
