@@ -89,11 +89,11 @@ namespace DSA_Savegame_Editor
 					// slots below follow the same rule.
 					for (int j = 0; j < itsCharacters[i].GiftSlots.Length; j++)
 					{
-						hatGift |= itsCharacters[i].GiftSlots[j].bytes[0] == 0 ? false : true;
+						hatGift |= itsCharacters[i].GiftSlots[j].bytes[0] != 0;
 					}
 					for (int j = 0; j < itsCharacters[i].KrankheitsSlots.Length; j++)
 					{
-						hatKrankheit |= itsCharacters[i].KrankheitsSlots[j].bytes[0] == 0 ? false : true;
+						hatKrankheit |= itsCharacters[i].KrankheitsSlots[j].bytes[0] != 0;
 					}
 
 					//nervige Zustände anzeigen

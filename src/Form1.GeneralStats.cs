@@ -142,27 +142,11 @@ namespace DSA_Savegame_Editor
 			// v.2.05".
 			if (this.itsSavegameHeader.Version_2 < 10)
 			{
-				this.tB_Version.Text = string.Concat( new string[]
-				{
-					"DSA ",
-					this.itsSavegameHeader.Version.ToString(),
-					": v.",
-					this.itsSavegameHeader.Version_1.ToString(),
-					".0",
-					this.itsSavegameHeader.Version_2.ToString()
-				});
+				this.tB_Version.Text = "DSA " + this.itsSavegameHeader.Version + ": v." + this.itsSavegameHeader.Version_1 + ".0" + this.itsSavegameHeader.Version_2;
 			}
 			else
 			{
-				this.tB_Version.Text = string.Concat( new string[]
-				{
-					"DSA ",
-					this.itsSavegameHeader.Version.ToString(),
-					": v.",
-					this.itsSavegameHeader.Version_1.ToString(),
-					".",
-					this.itsSavegameHeader.Version_2.ToString()
-				});
+				this.tB_Version.Text = "DSA " + this.itsSavegameHeader.Version + ": v." + this.itsSavegameHeader.Version_1 + "." + this.itsSavegameHeader.Version_2;
 			}
 			// Standing with the deities can be edited only for Version 1.
 			if (this.itsSavegameHeader.Version == 1)

@@ -92,7 +92,7 @@ namespace DSA_Savegame_Editor
             this.lbTraglast.Text = "/ " + (this.nUD_KK_modGesammt.Value * 100).ToString();
         }
 
-        private void draw_Character_LE_AE(bool load_All_Characters)
+        private void draw_Character_LE_AE(bool draw_All_Characters)
         {
             System.Drawing.Graphics graphics;
             int height = 5; // 2* height = Höhe eines Balkens
@@ -108,7 +108,7 @@ namespace DSA_Savegame_Editor
             int i;
             int width;
 
-            if (load_All_Characters)
+            if (draw_All_Characters)
             {
                 for (i = 0; i < 7; i++)
                 {
